@@ -1,0 +1,102 @@
+using System;
+using OBRODOR.Mail;
+using System.IO;
+using System.Drawing;
+using System.Windows.Forms;
+using Generic.Tools;
+using Faktura.Business;
+using DevExpress.XtraEditors;
+using Faktura.Business.Entities;
+using NHibernate.Validator.Engine;
+
+namespace Faktura.Controls
+{
+    public partial class EditFirma : BaseEdit
+    {
+        private string logoPath = "";
+
+        public event EventHandler LogoClick;
+
+        public string Nazwa { get { return txtNazwa.Text; } set { txtNazwa.Text = value; } }
+        public string Adres { get { return txtAdres.Text; } set { txtAdres.Text = value; } }
+        public string KodPocztowy { get { return txtKodPocztowy.Text; } set { txtKodPocztowy.Text = value; } }
+        public string Miejscowosc { get { return txtMiejscowosc.Text; } set { txtMiejscowosc.Text = value; } }
+        public string NIP { get { return txtNip.Text; } set { txtNip.Text = value; } }
+        public string Regon { get { return txtRegon.Text; } set { txtRegon.Text = value; } }
+        public string Telefon { get { return txtTelefon.Text; } set { txtTelefon.Text = value; } }
+        public string Faks { get { return txtFaks.Text; } set { txtFaks.Text = value; } }
+        public string StronaInternetowa { get { return txtStronaInternetowa.Text; } set { txtStronaInternetowa.Text = value; } }
+        public string AdresEmail { get { return txtAdresEmail.Text; } set { txtAdresEmail.Text = value; } }
+        public string NazwaBanku { get { return txtNazwaBanku.Text; } set { txtNazwaBanku.Text = value; } }
+        public string NumerKonta { get { return txtNumerKonta.Text; } set { txtNumerKonta.Text = value; } }
+        public string Opis { get { return txtOpis.Text; } set { txtOpis.Text = value; } }
+        public string LogoPath 
+        { 
+            get { return logoPath; }
+            set 
+            {
+                logoPath = value;
+                // The path is stored even when no file exists there. The picture changes only for
+                // an existing file, so an empty path keeps the previous logo on screen.
+                if(File.Exists(logoPath))
+                {
+                    pictureEdit1.Image = System.Drawing.Image.FromFile(logoPath);
+                }
+            }
+        }
+
+        public EditFirma()
+        {
+            InitializeComponent();
+            if (!DesignMode)
+            {
+                // The property names must match those of Firma, for example "Nip", not the
+                // control's NIP property.
+                Validator.Bind(txtNazwa, typeof(Firma), "Nazwa");
+                Validator.Bind(txtAdres, typeof(Firma), "Adres");
+                Validator.Bind(txtMiejscowosc, typeof(Firma), "Miejscowosc");
+                Validator.Bind(txtNip, typeof(Firma), "Nip");
+                Validator.Bind(txtRegon, typeof(Firma), "Regon");
+            }
+        }
+
+        private void simpleButton1_Click(object sender, EventArgs e)
+        {
+            // A LogoClick subscriber replaces the built-in file dialog, and LogoPath is then not
+            // set here.
+            if (LogoClick != null)
+                LogoClick(sender, e);
+            else
+                LogoPath = GetLogoPath();
+        }
+
+        /// <summary>
+        /// Ewentualna obsluga logo firmy.
+        /// </summary>
+        private string GetLogoPath()
+        {
+            // Stays empty when the dialog is cancelled.
+            string path = "";
+            
+            string selPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),@"Contoso Apps\Faktura 365\{0}");
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Title = "Wybierz logo...";
+                dialog.Multiselect = false;
+                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    // Fills {0} with the chosen file name only, so "C:\x\logo.png" becomes
+                    // ...\Faktura 365\logo.png.
+                    selPath = string.Format(selPath, System.IO.Path.GetFileName(dialog.FileName));
+                    path = selPath;
+                    Image image = Image.FromFile(dialog.FileName);
+                    // The scaled copy is what gets saved, and the returned path points to that
+                    // copy, not to the original file.
+                    Image image1 = ImageScale.ScaleImage(image, 250, 200);
+                    image1.Save(selPath);
+                }
+            }
+            return path;
+        }
+    }
+}

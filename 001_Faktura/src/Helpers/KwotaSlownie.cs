@@ -1,0 +1,276 @@
+namespace Faktura.Helpers
+{
+	/// <summary>
+	/// Writes an amount in Polish words: the whole part, "zł.", then the grosze in words and "gr.".
+	/// Example: 1234.56 gives "jeden tysiąc dwieście trzydzieści cztery zł. pięćdziesiąt sześć
+	/// gr.".
+	/// </summary>
+	public class KwotaSlownie
+	{
+		public static string ToSlownie(decimal x)
+		{
+			decimal temp2 = x;
+			string zapis = "";
+
+
+			// The count of millions and its noun form come first.
+			if (x >= 1000000)//Wyrazenie skladowe miliony
+			{
+				zapis += wyrazskładowy(x / 1000000) + milionOdmiana(x / 1000000);
+				temp2 = (x % 10000);
+			}
+
+			if (x >= 1000000)
+			{
+				string temp = x.ToString();
+
+				decimal temp0 = 0;
+				if (x < 10000000) { temp0 = decimal.Parse(temp.Substring(1)); }
+				else if (x >= 10000000 && x < 100000000) { temp0 = decimal.Parse(temp.Substring(2)); }
+				else { temp0 = decimal.Parse(temp.Substring(3)); }
+
+				if (temp0 == 0)
+				{
+					string t = temp.ToString();
+					t = t.Substring(1);
+					t = "1" + t;
+					temp0 = decimal.Parse(t);
+
+				}
+
+				x = temp0;
+
+			}
+
+
+
+			if (x >= 1000)//Wyrażenie składowe tyśiące
+			{
+
+				string m = wyrazskładowy(x / 1000);
+				string n = tysiącOdmiana(x / 1000);
+				zapis += m + n;
+				// The remainder below one thousand, 234.56 for 1234.56, goes on to the hundreds
+				// step and the grosze.
+				temp2 = x % 1000;
+			}
+
+
+
+
+
+			zapis += wyrazskładowy(temp2);
+
+			// wyrazskładowy writes nothing for values below 1, so a zero whole part is spelled out
+			// here.
+			if (x < 1)
+			{
+				zapis += "zero ";
+			}
+
+			zapis += "zł. ";
+
+			// Whole grosze turn into a number from 0 to 99, 56 for 0.56. When it is 0 the word
+			// "zero" is written.
+			if ((temp2 % 1 * 100) == 0)
+			{
+				zapis += "zero ";
+			}
+
+			zapis += wyrazskładowy(temp2 % 1 * 100) + "gr.";
+
+
+
+
+
+			return zapis;
+		}
+
+
+		private static string wyrazskładowy(decimal wartość)
+		{
+			string temp0 = "";
+			// The cast drops the fraction. Callers pass values from 0 to 999.
+			int liczba = (int)wartość;
+
+			if (liczba >= 100)
+			{
+				temp0 += słownie100(liczba);
+			}
+			if (liczba >= 20)
+			{
+				// Tens word, only for 20 and above.
+				temp0 += słownie10((liczba % 100) / 10);
+			}
+			// The ones word is skipped for 10–19, which słownie1 writes as a single word.
+			if (liczba >= 1 & !((liczba % 100) / 10 == 1))
+			{
+				temp0 += słownie(liczba % 10);
+			}
+			if (liczba % 100 >= 10 & liczba % 100 <= 19)
+			{
+				temp0 += słownie1(liczba % 100);
+			}
+			return temp0;
+		}
+
+		/// <summary>
+		/// Picks the noun form from the last two digits of the thousands count: 1 gives tysiąc, 3
+		/// or 22 gives tysiące, 5, 13 or 21 gives tysięcy.
+		/// </summary>
+		private static string tysiącOdmiana(decimal x)
+		{
+			string temp = "";
+			int ta = (int)x;
+			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta % 100 / 10 == 0)
+			{
+				temp += "tysiąc ";
+			}
+			if (ta % 100 % 10 >= 2 & ta % 100 % 10 <= 4 & !(ta % 100 / 10 == 1))
+			{
+				temp += "tysiące ";
+			}
+
+			if (ta % 100 % 10 >= 5 & ta % 100 % 10 <= 9 & !(ta % 100 / 10 == 1))
+			{
+				temp += "tysięcy ";
+			}
+			if (ta % 100 % 10 == 0)
+			{
+				temp += "tysięcy ";
+			}
+
+			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta % 100 / 10 >= 2)
+			{
+				temp += "tysięcy ";
+			}
+
+			if (ta % 100 / 10 == 1)
+			{
+				temp += "tysięcy ";
+			}
+			return temp;
+		}
+
+
+		/// <summary>
+		/// Same rule as tysiącOdmiana, for millions.
+		/// </summary>
+		private static string milionOdmiana(decimal x)
+		{
+			string temp = "";
+			int ta = (int)x;
+			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta % 100 / 10 == 0)
+			{
+				temp += "milion ";
+			}
+			if (ta % 100 % 10 >= 2 & ta % 100 % 10 <= 4 & !(ta % 100 / 10 == 1))
+			{
+				temp += "miliony ";
+			}
+			if (ta % 100 % 10 >= 5 & ta % 100 % 10 <= 9 & !(ta % 100 / 10 == 1))
+			{
+				temp += "milionów ";
+			}
+			if (ta % 100 % 10 == 0)
+			{
+				temp += "milionów ";
+			}
+			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta % 100 / 10 >= 2)
+			{
+				temp += "milionów ";
+			}
+			if (ta % 100 / 10 == 1)
+			{
+				temp += "milionów ";
+			}
+			return temp;
+		}
+
+
+		private static string słownie(int x)
+		{
+			string temp = " ";
+			int i = x;
+			switch (i)
+			{
+				case 1: temp = "jeden "; break;
+				case 2: temp = "dwa "; break;
+				case 3: temp = "trzy "; break;
+				case 4: temp = "cztery "; break;
+				case 5: temp = "pięć "; break;
+				case 6: temp = "sześć "; break;
+				case 7: temp = "siedem "; break;
+				case 8: temp = "osiem "; break;
+				case 9: temp = "dziewięć "; break;
+
+			}
+
+			return temp;
+		}
+
+		private static string słownie1(int x)
+		{
+			string temp = " ";
+			int i = x;
+			switch (i)
+			{
+				case 10: temp = "dziesięć "; break;
+				case 11: temp = "jedenaście "; break;
+				case 12: temp = "dwanaście "; break;
+				case 13: temp = "trzynaście "; break;
+				case 14: temp = "czternaście "; break;
+				case 15: temp = "piętnaście "; break;
+				case 16: temp = "szesnaście "; break;
+				case 17: temp = "siedemnaście "; break;
+				case 18: temp = "osiemnaście "; break;
+				case 19: temp = "dziewiętnaście "; break;
+			}
+			return temp;
+		}
+
+
+		private static string słownie10(int x)
+		{
+			string temp = " ";
+
+			int i = x;
+			switch (i)
+			{
+				case 2: temp = "dwadzieścia "; break;
+				case 3: temp = "trzydzieści "; break;
+				case 4: temp = "czterdzieści "; break;
+				case 5: temp = "pięćdziesiąt "; break;
+				case 6: temp = "sześćdziesiąt "; break;
+				case 7: temp = "siedemdziesiąt "; break;
+				case 8: temp = "osiemdziesiąt "; break;
+				case 9: temp = "dziewięćdziesiąt "; break;
+			}
+
+
+
+			return temp;
+		}
+
+
+		private static string słownie100(int x)
+		{
+			string temp = "";
+			switch (x / 100)
+			{
+				case 1: temp = "sto "; break;
+				case 2: temp = "dwieście "; break;
+				case 3: temp = "trzysta "; break;
+				case 4: temp = "czterysta "; break;
+				case 5: temp = "pięćset "; break;
+				case 6: temp = "sześćset "; break;
+				case 7: temp = "siedemset "; break;
+				case 8: temp = "osiemset "; break;
+				case 9: temp = "dziewięćset "; break;
+			}
+
+			return temp;
+
+		}
+	}
+}
