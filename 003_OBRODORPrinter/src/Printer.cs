@@ -58,7 +58,7 @@ namespace OBRODOR.Printer
             procStartInfo.StartInfo.FileName = PrintEnginePath;
                 // The footer file is read from the current user's application data folder; the
                 // converter, not this method, must find it there.
-                string footerTemplatePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), String.Format("Contoso\\Faktura 365\\default_footer.html"));
+                string footerTemplatePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), String.Format("TortaVo\\Faktura 365\\default_footer.html"));
 
                 // PageSize is passed by its enum name, so each member must match a page size name
                 // the converter accepts.

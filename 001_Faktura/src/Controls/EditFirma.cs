@@ -78,7 +78,7 @@ namespace Faktura.Controls
             // Stays empty when the dialog is cancelled.
             string path = "";
             
-            string selPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),@"Contoso Apps\Faktura 365\{0}");
+            string selPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),@"TortaVo\Faktura 365\{0}");
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
                 dialog.Title = "Wybierz logo...";

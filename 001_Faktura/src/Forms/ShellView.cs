@@ -109,7 +109,7 @@ namespace Faktura.Forms
                 return;
             }
 
-            update updateObject = Generic.Tools.Serializer.XmlDeserializeFromString<update>(result);
+            update updateObject = (update)Generic.DataAccess.App.Serializer.DeserializeStringToObject(result, typeof(update));
 
             string[] latest_text_version = updateObject.latest_version.Split('.');
             string[] current_text_version = updateObject.curren_version.Split('.');

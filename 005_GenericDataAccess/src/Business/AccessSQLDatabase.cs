@@ -106,6 +106,21 @@ namespace Generic.DataAccess.Business
             }
         }
 
+        /// <summary>
+        /// The Jet database is one file: the backup is a copy of it.
+        /// </summary>
+        public override void Backup(string fileName)
+        {
+            CloseConnection();
+            System.IO.File.Copy(DatabaseName, fileName, true);
+        }
+
+        public override void Restore(string fileName)
+        {
+            CloseConnection();
+            System.IO.File.Copy(fileName, DatabaseName, true);
+        }
+
         #endregion
 
         #region protected methods override

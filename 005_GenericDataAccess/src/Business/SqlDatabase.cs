@@ -350,6 +350,16 @@ namespace Generic.DataAccess.Business
 
         #region protected methods - override
 
+        protected override IDbCommand CreateCommand(ExecuteMode mode)
+        {
+            if (connection == null)
+                CreateConnection();
+            IDbCommand command = connection.CreateCommand();
+            command.CommandType = CommandType.Text;
+            command.CommandTimeout = 3600;
+            return command;
+        }
+
         protected override void Execute(ExecuteMode mode, string command, ref object result)
         {
             using (IDbCommand pCommand = connection.CreateCommand())
