@@ -32,6 +32,7 @@ namespace OBRODOR.Printer
         public void CreatePdf(string pdfPath, string htmlPath)
         {
             this.PdfPath = pdfPath;
+            this.HtmlPath = htmlPath;
             // Replacements run in dictionary order on the growing result, so a key that appears
             // inside an earlier value is replaced too, and a key containing another key depends on
             // which runs first.
@@ -88,8 +89,7 @@ namespace OBRODOR.Printer
 
         public void Refresh()
         {
-            // HtmlPath is never set by CreatePdf, so Refresh writes to whatever the caller
-            // assigned; PdfPath is reused from the last CreatePdf call.
+            // HtmlPath and PdfPath are reused from the last CreatePdf call.
             this.CreatePdf(this.PdfPath, this.HtmlPath);
         }
 

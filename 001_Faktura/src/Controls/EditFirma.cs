@@ -1,5 +1,4 @@
 using System;
-using OBRODOR.Mail;
 using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
@@ -7,7 +6,6 @@ using Generic.Tools;
 using Faktura.Business;
 using DevExpress.XtraEditors;
 using Faktura.Business.Entities;
-using NHibernate.Validator.Engine;
 
 namespace Faktura.Controls
 {
@@ -75,10 +73,11 @@ namespace Faktura.Controls
         /// </summary>
         private string GetLogoPath()
         {
-            // Stays empty when the dialog is cancelled.
-            string path = "";
+            // Keeps the current logo when the dialog is cancelled.
+            string path = logoPath;
             
-            string selPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),@"TortaVo\Faktura 365\{0}");
+            // AppDataPath.Folder creates the folder before the scaled copy is saved there.
+            string selPath = System.IO.Path.Combine(Faktura.Core.Settings.AppDataPath.Folder, "{0}");
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
                 dialog.Title = "Wybierz logo...";

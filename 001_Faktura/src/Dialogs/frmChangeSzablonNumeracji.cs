@@ -70,6 +70,17 @@ namespace Faktura.Dialogs
             }
         }
 
+        private void btnEdytujGrupe_Click(object sender, EventArgs e)
+        {
+            SzablonNumeracjiDokumentu entity = this.Szablon;
+            if (this.EditEntity(entity) == DialogResult.OK)
+            {
+                // The template was changed in place, so saving it and redrawing the grid is enough.
+                NHibernateSessionManager.InTransaction(s => s.SaveOrUpdate(entity));
+                this.gridControl.MainView.RefreshData();
+            }
+        }
+
         protected override void Accept()
         {
             base.Accept();

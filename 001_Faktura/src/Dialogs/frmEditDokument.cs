@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Faktura.Business;
-using Faktura.Business.Interfaces;
 using Faktura.Business.Entities;
 using Faktura.Business.Helpers;
 using Faktura.Core.Forms;
@@ -274,7 +273,7 @@ namespace Faktura.Dialogs
             {
                 dokument.Odbiorca = this.editDokument.Odbiorca;
             }
-            else if (this.editDokument.Odbiorca != null && this.editDokument.UwzglednijOdbiorce == false)
+            else if (this.editDokument.Odbiorca != null && this.editDokument.UwzglednijOdbiorce == false && this.editDokument.Odbiorca.Id != 0)
             {
                 dokument.Odbiorca = null;
                 this.editDokument.Odbiorca.DokumentyOdbiorcy.Clear();
@@ -456,6 +455,11 @@ namespace Faktura.Dialogs
 
         void editDokument_SzablonNumeracjiChanged(object sender, EventArgs e)
         {
+            // Each template has its own sequence, so a new document draws its number again.
+            if (this.dokument.Id == 0)
+            {
+                this.editDokument.Numer = DokumentHelper.GetNextNumber(this.editDokument.Rodzaj, this.editDokument.SzablonNumeracji, this.editDokument.DataWystawienia);
+            }
         }
 
         void editDokument_SzablonClick(object sender, EventArgs e)

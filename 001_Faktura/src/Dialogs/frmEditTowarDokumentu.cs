@@ -176,7 +176,7 @@ namespace Faktura.Dialogs
                     txtNazwa.Text = frm.Towar.Nazwa;
                     txtPkwiu.Text = frm.Towar.Pkwiu;
                     seCenaNetto.Value = frm.Towar.CenaNetto;
-                    seCenaBruttoRabat.Value = frm.Towar.CenaBrutto;
+                    seCenaBrutto.Value = frm.Towar.CenaBrutto;
                     lueJednostkiMiary.EditValue = frm.Towar.JednostkaMiary;
                     lueStawkaVat.EditValue = frm.Towar.StawkaVat;
                     seCenaNetto.Value = frm.Towar.CenaNetto;

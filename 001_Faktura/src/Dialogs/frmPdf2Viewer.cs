@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
 using Faktura.Helpers;
+using Faktura.Business;
 using Faktura.Business.Entities;
 using Faktura.Properties;
 
@@ -46,6 +47,30 @@ namespace Faktura.Dialogs
         public frmPdf2Viewer()
         {
             InitializeComponent();
+
+            //Przyciski szablonów wydruku.
+            foreach (SzablonWydruku szablon in NHibernateSessionManager.GetCurrentSession().CreateCriteria<SzablonWydruku>().List<SzablonWydruku>())
+            {
+                BarButtonItem btnSzablon = new BarButtonItem { Caption = szablon.Nazwa, ButtonStyle = BarButtonStyle.Check, Tag = szablon };
+                btnSzablon.ItemClick += new ItemClickEventHandler(this.SzablonClick);
+                this.ribbonControl1.Items.Add(btnSzablon);
+                this.rpgSzablony.ItemLinks.Add(btnSzablon);
+            }
+            this.btnOryginal.Down = true;
+        }
+
+        /// <summary>
+        /// Na otwarcie pokazuje dokument z pierwszym szablonem.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (this.rpgSzablony.ItemLinks.Count > 0)
+            {
+                SzablonWydruku szablon = (SzablonWydruku)this.rpgSzablony.ItemLinks[0].Item.Tag;
+                this.SelectSzablon(szablon);
+                this.RefreshView(szablon);
+            }
         }
 
         /// <summary>

@@ -94,10 +94,10 @@ namespace Faktura.Filters
                 BinaryOperator startCustomRangeFilter =
                 new BinaryOperator("DataSprzedazy", deDataSprzedazyOd.EditValue, BinaryOperatorType.GreaterOrEqual);
 
-                // Compares against the date as held by the editor; if it carries a time of day,
-                // later documents on that same day fall outside the range.
+                // Compares against the start of the next day, so documents with a time of day on
+                // the end date stay in range.
                 BinaryOperator endCustomRangeFilter =
-                    new BinaryOperator("DataSprzedazy", deDataSprzedazyDo.EditValue, BinaryOperatorType.LessOrEqual);
+                    new BinaryOperator("DataSprzedazy", ((System.DateTime)deDataSprzedazyDo.EditValue).Date.AddDays(1), BinaryOperatorType.Less);
 
                 GroupOperator @operator = new GroupOperator(GroupOperatorType.And, startCustomRangeFilter, endCustomRangeFilter);
 
@@ -110,7 +110,7 @@ namespace Faktura.Filters
                 new BinaryOperator("DataWystawienia", deDataWystawieniaOd.EditValue, BinaryOperatorType.GreaterOrEqual);
 
                 BinaryOperator endCustomRangeFilter =
-                    new BinaryOperator("DataWystawienia", deDataWystawieniaDo.EditValue, BinaryOperatorType.LessOrEqual);
+                    new BinaryOperator("DataWystawienia", ((System.DateTime)deDataWystawieniaDo.EditValue).Date.AddDays(1), BinaryOperatorType.Less);
 
                 GroupOperator @operator = new GroupOperator(GroupOperatorType.And, startCustomRangeFilter, endCustomRangeFilter);
 

@@ -98,6 +98,13 @@ namespace Faktura.Forms
 
         void CheckUpdateService_CheckUpdateCompleted(string result)
         {
+            // Zdarzenie przychodzi z wątku puli: okna komunikatów i pobierania muszą działać w wątku UI
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<string>(CheckUpdateService_CheckUpdateCompleted), result);
+                return;
+            }
+
             if (result == "")
                 return;
 
@@ -186,6 +193,19 @@ namespace Faktura.Forms
         }
 
         private Boolean noUpdateMessage = false;
+
+        /// <summary>
+        /// Sprawdza rejestrację programu. Bez ważnej rejestracji pokazuje okno rejestracji; po jego zamknięciu
+        /// program działa jako wersja demonstracyjna.
+        /// </summary>
+        private void Register()
+        {
+            if (OBRODOR.Protection.Core.Licencja.Zarejestrowany)
+                return;
+
+            using (var frm = new OBRODOR.Protection.Forms.frmRejestracja())
+                frm.ShowDialog(this);
+        }
 
         /// <summary>
         /// Wyświetla konfigurację firmy, tylko w przypadku gdyz lista firm jest mniejsza od 1

@@ -6,8 +6,6 @@ using System.IO;
 using OBRODOR.Printer;
 using System.Windows.Forms;
 using OBRODOR.Protection.Core;
-using Faktura.Business.UpdaterEntities;
-using Faktura.Business.Common;
 using Faktura.Business;
 using Generic.Tools;
 
@@ -49,7 +47,7 @@ namespace Faktura.Helpers
             resource.Add("<!-- dokument_nadrukuj -->", att.DokumentNadrukuj);
 
             // logo FIRMA
-            resource.Add("<!-- logo -->", string.Format("<img id=\"logo\" src=\"{0}\" alt=\"\" border=\"0\"", Faktura.Business.Context.GetSettingsFirma("logo", Context.DefaultFirma)) + "<br>");
+            resource.Add("<!-- logo -->", string.Format("<img id=\"logo\" src=\"{0}\" alt=\"\" border=\"0\">", Faktura.Business.Context.GetSettingsFirma("logo", Context.DefaultFirma)) + "<br>");
             // Kontrahent - sprzedawca
             resource.Add("<!-- sprzedawca_nazwa -->", doc.Firma.Nazwa);
             resource.Add("<!-- sprzedawca_adres -->", doc.Firma.Adres);
@@ -73,9 +71,11 @@ namespace Faktura.Helpers
             resource.Add("<!-- dokument_sposob_platnosci -->", doc.SposobPlatnosci.Nazwa);
 
             // Termin platnosci
-            if (doc.Zaplacony == 0)
+            if (doc.Zaplacony == 0 && doc.TerminPlatnosci.HasValue)
                 resource.Add("<!-- dokument_termin_platnosci_pelny -->",
                     "Termin płatności: " + doc.TerminPlatnosci.Value.ToShortDateString() + ", " + ((doc.TerminPlatnosci.Value - doc.DataWystawienia).Days) + " dni");
+            else if (doc.Zaplacony == 0)
+                resource.Add("<!-- dokument_termin_platnosci_pelny -->", "");
             else
                 resource.Add("<!-- dokument_termin_platnosci_pelny -->", "Zapłacono");
 
@@ -89,7 +89,7 @@ namespace Faktura.Helpers
             resource.Add("<!-- dokument_suma_brutto -->", "&nbsp;<strong>" + doc.SumaBrutto.ToString() + " " + doc.Waluta.ZnakJednosci + "</strong>");
             // Slownie
             resource.Add("<!-- dokument_suma_brutto_slownie -->",
-                "&nbsp;<strong>" + Faktura.Core.Workers.KwotaSlownie.ToSlownie(doc.SumaBrutto - doc.Zaplacono) + "</strong>");
+                "&nbsp;<strong>" + KwotaSlownie.ToSlownie(doc.SumaBrutto - doc.Zaplacono) + "</strong>");
             // Customowy blok > 6
             resource.Add("<!-- system_custom_block_6 -->", GetSystemBlock(SystemBlock.Block_6, doc));
             // Opis: Odebral                    
@@ -483,6 +483,9 @@ namespace Faktura.Helpers
             string htmlPath = Path.Combine(dir, "faktura.html");
             // wkhtmltopdf is expected in a subfolder of the application's startup directory.
             Printer print = new Printer(Path.Combine(path, @"wkhtmltopdf\wkhtmltopdf.exe"), szablon.Html);
+            Directory.CreateDirectory(dir);
+            // The footer ships beside the converter; the Printer reads it from the application data folder.
+            File.Copy(Path.Combine(path, @"wkhtmltopdf\default_footer.html"), Path.Combine(Faktura.Core.Settings.AppDataPath.Folder, "default_footer.html"), true);
 
             // The cast relies on GetResource returning a Dictionary instance, which the code above
             // always does.

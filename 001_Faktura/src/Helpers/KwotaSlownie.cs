@@ -9,6 +9,8 @@ namespace Faktura.Helpers
 	{
 		public static string ToSlownie(decimal x)
 		{
+			// A negative amount, e.g. a correction, is the amount in words after "minus".
+			if (x < 0) return "minus " + ToSlownie(-x);
 			decimal temp2 = x;
 			string zapis = "";
 
@@ -28,15 +30,6 @@ namespace Faktura.Helpers
 				if (x < 10000000) { temp0 = decimal.Parse(temp.Substring(1)); }
 				else if (x >= 10000000 && x < 100000000) { temp0 = decimal.Parse(temp.Substring(2)); }
 				else { temp0 = decimal.Parse(temp.Substring(3)); }
-
-				if (temp0 == 0)
-				{
-					string t = temp.ToString();
-					t = t.Substring(1);
-					t = "1" + t;
-					temp0 = decimal.Parse(t);
-
-				}
 
 				x = temp0;
 
@@ -61,9 +54,8 @@ namespace Faktura.Helpers
 
 			zapis += wyrazskładowy(temp2);
 
-			// wyrazskładowy writes nothing for values below 1, so a zero whole part is spelled out
-			// here.
-			if (x < 1)
+			// Nothing written yet means the whole part is zero, so it is spelled out here.
+			if (zapis.Length == 0)
 			{
 				zapis += "zero ";
 			}
@@ -135,7 +127,7 @@ namespace Faktura.Helpers
 			{
 				temp += "tysięcy ";
 			}
-			if (ta % 100 % 10 == 0)
+			if (ta % 100 % 10 == 0 & !(ta % 100 / 10 == 1))
 			{
 				temp += "tysięcy ";
 			}
@@ -172,7 +164,7 @@ namespace Faktura.Helpers
 			{
 				temp += "milionów ";
 			}
-			if (ta % 100 % 10 == 0)
+			if (ta % 100 % 10 == 0 & !(ta % 100 / 10 == 1))
 			{
 				temp += "milionów ";
 			}

@@ -9,7 +9,6 @@ using Faktura.Business.Entities;
 using Faktura.Dialogs;
 using Faktura.Helpers;
 using Faktura.Properties;
-using Faktura.Views;
 using DevExpress.XtraGrid.Blending;
 using DevExpress.XtraGrid.Filter;
 using DevExpress.XtraBars.Docking;

@@ -1,0 +1,19 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Faktura.Business.Entities
+{
+    /// <summary>
+    /// Sposób płatności dokumentu.
+    /// </summary>
+    public class SposobPlatnosci : Encja
+    {
+        [Required(ErrorMessage = "Pole nie może być puste")]
+        [StringLength(255)]
+        public virtual string Nazwa { get; set; }
+
+        public override string ToString()
+        {
+            return Nazwa;
+        }
+    }
+}

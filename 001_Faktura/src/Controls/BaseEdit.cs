@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.DXErrorProvider;
+
+namespace Faktura.Controls
+{
+	/// <summary>
+	/// Podstawa kontrolek edycji encji (EditFirma, EditKontrahent...), z walidatorem pól.
+	/// </summary>
+	public class BaseEdit : XtraUserControl
+	{
+		private BindValidator validator;
+
+		/// <summary>
+		/// Wiąże edytory z regułami (atrybutami DataAnnotations) właściwości encji.
+		/// </summary>
+		protected BindValidator Validator
+		{
+			get { return validator; }
+		}
+
+		public BaseEdit()
+		{
+			validator = new BindValidator(this);
+		}
+	}
+
+	/// <summary>
+	/// Sprawdza wartość edytora regułami właściwości encji przy jego walidacji (Validating):
+	/// błędna wartość pokazuje błąd i zatrzymuje fokus, więc ValidateChildren zwraca false.
+	/// </summary>
+	public class BindValidator
+	{
+		private readonly DXErrorProvider errorProvider;
+		private readonly Dictionary<Control, CancelEventHandler> binded = new Dictionary<Control, CancelEventHandler>();
+
+		public BindValidator(ContainerControl container)
+		{
+			errorProvider = new DXErrorProvider();
+			errorProvider.ContainerControl = container;
+		}
+
+		public void Bind(Control editor, Type entityType, string propertyName)
+		{
+			PropertyInfo property = entityType.GetProperty(propertyName);
+			if (property == null)
+				throw new ArgumentException(entityType.Name + " nie ma właściwości " + propertyName, "propertyName");
+			ValidationContext context = new ValidationContext(Activator.CreateInstance(entityType), null, null);
+			context.MemberName = propertyName;
+			context.DisplayName = propertyName;
+			IEnumerable<ValidationAttribute> rules = property.GetCustomAttributes<ValidationAttribute>(true);
+
+			if (binded.ContainsKey(editor))
+				editor.Validating -= binded[editor];
+			CancelEventHandler handler = (sender, e) =>
+			{
+				// The text is checked for every editor, so a LookUpEdit is checked by the name it shows.
+				object value = string.IsNullOrEmpty(editor.Text) ? null : editor.Text;
+				string error = null;
+				foreach (ValidationAttribute rule in rules)
+				{
+					ValidationResult result = rule.GetValidationResult(value, context);
+					if (result != null)
+					{
+						error = result.ErrorMessage;
+						break;
+					}
+				}
+				errorProvider.SetError(editor, error ?? "");
+				e.Cancel = error != null;
+			};
+			editor.Validating += handler;
+			binded[editor] = handler;
+		}
+
+		public void ClearBinded()
+		{
+			foreach (KeyValuePair<Control, CancelEventHandler> pair in binded)
+			{
+				pair.Key.Validating -= pair.Value;
+				errorProvider.SetError(pair.Key, "");
+			}
+			binded.Clear();
+		}
+	}
+}

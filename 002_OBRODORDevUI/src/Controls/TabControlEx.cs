@@ -1,0 +1,8 @@
+using DevExpress.XtraTab;
+
+namespace OBRODOR.Dev.UI.Controls
+{
+    public class TabControlEx : XtraTabControl
+    {
+    }
+}

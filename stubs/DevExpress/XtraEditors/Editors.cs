@@ -1,0 +1,452 @@
+// Stand-in for DevExpress WinForms, written from this project's callers: DevExpress.XtraEditors.
+// Every control derives from the nearest System.Windows.Forms control; Appearance, LookAndFeel and
+// similar designer settings are kept and ignored.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+	public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+
+	internal static class Tips
+	{
+		static readonly ToolTip tip = new ToolTip();
+		public static void Set(Control c, string text) { tip.SetToolTip(c, text); }
+	}
+
+	public class XtraForm : Form
+	{
+		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+	}
+
+	public class XtraUserControl : UserControl
+	{
+		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+	}
+
+	public class PanelControl : Panel, ISupportInitialize
+	{
+		BorderStyles borderStyle;
+		public AppearanceObject Appearance { get; } = new AppearanceObject();
+		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+		public new BorderStyles BorderStyle
+		{
+			get { return borderStyle; }
+			set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+		}
+		public PanelControl() { BorderStyle = BorderStyles.Default; }
+		public void BeginInit() { }
+		public void EndInit() { }
+	}
+
+	public class GroupControl : GroupBox, ISupportInitialize
+	{
+		public AppearanceObject Appearance { get; } = new AppearanceObject();
+		public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+		public void BeginInit() { }
+		public void EndInit() { }
+	}
+
+	public class LabelControl : Label
+	{
+		LabelAutoSizeMode autoSizeMode;
+		public AppearanceObject Appearance { get; } = new AppearanceObject();
+		public LabelControl() { AutoSize = true; }
+		public LabelAutoSizeMode AutoSizeMode
+		{
+			get { return autoSizeMode; }
+			set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+		}
+	}
+
+	public class SimpleButton : Button
+	{
+		string toolTip;
+		public AppearanceObject Appearance { get; } = new AppearanceObject();
+		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+		public string ToolTip { get { return toolTip; } set { toolTip = value; Tips.Set(this, value); } }
+	}
+
+	public class SplitterControl : Splitter { }
+
+	public class MarqueeProgressBarControl : ProgressBar
+	{
+		public RepositoryItemMarqueeProgressBar Properties { get; } = new RepositoryItemMarqueeProgressBar();
+		public MarqueeProgressBarControl() { Style = ProgressBarStyle.Marquee; }
+	}
+
+	/// <summary>The text-box base of the text editors; the other editors derive from their own WinForms controls.</summary>
+	public class BaseEdit : TextBox
+	{
+		string toolTip;
+		public string ToolTip { get { return toolTip; } set { toolTip = value; Tips.Set(this, value); } }
+	}
+
+	public class TextEdit : BaseEdit
+	{
+		readonly RepositoryItemTextEdit properties;
+		object editValue;
+		bool setting;
+
+		public TextEdit()
+		{
+			properties = CreateProperties();
+			properties.Changed += ApplyProperties;
+		}
+
+		protected virtual RepositoryItemTextEdit CreateProperties() { return new RepositoryItemTextEdit(); }
+
+		public RepositoryItemTextEdit Properties { get { return properties; } }
+
+		public event EventHandler EditValueChanged;
+
+		[Bindable(true)]
+		public object EditValue
+		{
+			get { return editValue; }
+			set
+			{
+				setting = true;
+				try { Text = properties.DisplayFormat.GetDisplayText(value); }
+				finally { setting = false; }
+				if (!Equals(editValue, value)) { editValue = value; OnEditValueChanged(EventArgs.Empty); }
+			}
+		}
+
+		protected virtual void OnEditValueChanged(EventArgs e) { EditValueChanged?.Invoke(this, e); }
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			if (!setting && !Equals(editValue as string, Text))
+			{
+				editValue = Text;
+				OnEditValueChanged(EventArgs.Empty);
+			}
+			base.OnTextChanged(e);
+		}
+
+		protected virtual void ApplyProperties()
+		{
+			ReadOnly = properties.ReadOnly;
+			MaxLength = properties.MaxLength > 0 ? properties.MaxLength : 32767;
+			PasswordChar = properties.PasswordChar;
+			TextAlign = properties.Appearance.TextOptions.HAlignment == HorzAlignment.Far ? HorizontalAlignment.Right
+				: properties.Appearance.TextOptions.HAlignment == HorzAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left;
+			if (properties.BorderStyle == BorderStyles.NoBorder) BorderStyle = System.Windows.Forms.BorderStyle.None;
+		}
+	}
+
+	public class MemoEdit : TextEdit
+	{
+		public MemoEdit() { Multiline = true; AcceptsReturn = true; }
+		protected override RepositoryItemTextEdit CreateProperties() { return new RepositoryItemMemoEdit(); }
+		public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
+		public bool UseOptimizedRendering { get; set; }
+		protected override void ApplyProperties() { base.ApplyProperties(); ScrollBars = Properties.ScrollBars; }
+	}
+
+	public class SpinEdit : NumericUpDown
+	{
+		string toolTip;
+		public SpinEdit()
+		{
+			Minimum = -999999999999m;
+			Maximum = 999999999999m;
+			Properties.Changed += ApplyProperties;
+		}
+		public RepositoryItemSpinEdit Properties { get; } = new RepositoryItemSpinEdit();
+		public string ToolTip { get { return toolTip; } set { toolTip = value; Tips.Set(this, value); } }
+		public event EventHandler EditValueChanged;
+
+		public new decimal Value
+		{
+			get { return base.Value; }
+			set { base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
+		}
+
+		public object EditValue
+		{
+			get { return Value; }
+			set { Value = value == null || value is DBNull ? 0m : Convert.ToDecimal(value); }
+		}
+
+		protected override void OnValueChanged(EventArgs e)
+		{
+			base.OnValueChanged(e);
+			EditValueChanged?.Invoke(this, e);
+		}
+
+		void ApplyProperties()
+		{
+			RepositoryItemSpinEdit p = Properties;
+			// Both limits 0 means no limits.
+			if (p.MinValue != 0m || p.MaxValue != 0m) { Minimum = p.MinValue; Maximum = p.MaxValue; }
+			if (p.Increment > 0m) Increment = p.Increment;
+			ReadOnly = p.ReadOnly;
+			TextAlign = p.Appearance.TextOptions.HAlignment == HorzAlignment.Near ? HorizontalAlignment.Left : HorizontalAlignment.Right;
+			UpdateEditText();
+		}
+
+		/// <summary>
+		/// The numeric mask ("N4", "c2", ...) is the display format; with "p" the value is a fraction
+		/// shown in per cent, with "P" the value is the per cent itself.
+		/// </summary>
+		string Format(decimal value)
+		{
+			string mask = Properties.Mask.EditMask ?? "";
+			int digits;
+			if (mask.Length == 0 || !int.TryParse(mask.Substring(1), out digits))
+				return value.ToString(Properties.IsFloatValue ? "0.##########" : "0", CultureInfo.CurrentCulture);
+			if (mask[0] == 'P') return (value / 100m).ToString("p" + digits, CultureInfo.CurrentCulture);
+			return value.ToString(mask.Substring(0, 1).ToLowerInvariant() + digits, CultureInfo.CurrentCulture);
+		}
+
+		protected override void UpdateEditText()
+		{
+			if (Properties != null) Text = Format(Value);
+			else base.UpdateEditText();
+		}
+
+		protected override void ValidateEditText()
+		{
+			UserEdit = false;
+			StringBuilder digits = new StringBuilder();
+			NumberFormatInfo nf = CultureInfo.CurrentCulture.NumberFormat;
+			foreach (char c in Text)
+				if (char.IsDigit(c) || c == '-' || nf.NumberDecimalSeparator.IndexOf(c) >= 0 || nf.PercentDecimalSeparator.IndexOf(c) >= 0 || nf.CurrencyDecimalSeparator.IndexOf(c) >= 0)
+					digits.Append(c);
+			decimal value;
+			if (decimal.TryParse(digits.ToString(), NumberStyles.Number, CultureInfo.CurrentCulture, out value))
+			{
+				string mask = Properties.Mask.EditMask ?? "";
+				Value = mask.StartsWith("p", StringComparison.Ordinal) ? value / 100m : value;
+			}
+			UpdateEditText();
+		}
+	}
+
+	public class DateEdit : DateTimePicker
+	{
+		string toolTip;
+		bool empty;
+		public DateEdit() { Format = DateTimePickerFormat.Short; }
+		public RepositoryItemDateEdit Properties { get; } = new RepositoryItemDateEdit();
+		public string ToolTip { get { return toolTip; } set { toolTip = value; Tips.Set(this, value); } }
+		public event EventHandler EditValueChanged;
+
+		/// <summary>A DateTime, or null when the editor is empty.</summary>
+		public object EditValue
+		{
+			get { return empty ? null : (object)Value; }
+			set
+			{
+				bool wasEmpty = empty;
+				empty = value == null || value is DBNull;
+				if (!empty) Value = Convert.ToDateTime(value);
+				else if (!wasEmpty) EditValueChanged?.Invoke(this, EventArgs.Empty);
+			}
+		}
+
+		public DateTime DateTime
+		{
+			get { return empty ? DateTime.MinValue : Value; }
+			set { EditValue = value; }
+		}
+
+		protected override void OnValueChanged(EventArgs e)
+		{
+			empty = false;
+			base.OnValueChanged(e);
+			EditValueChanged?.Invoke(this, e);
+		}
+	}
+
+	public class CheckEdit : CheckBox
+	{
+		string toolTip;
+		public CheckEdit() { Properties.Changed += () => Text = Properties.Caption; }
+		public RepositoryItemCheckEdit Properties { get; } = new RepositoryItemCheckEdit();
+		public string ToolTip { get { return toolTip; } set { toolTip = value; Tips.Set(this, value); } }
+		public event EventHandler EditValueChanged;
+		public object EditValue
+		{
+			get { return Checked; }
+			set { Checked = value is bool && (bool)value; }
+		}
+		protected override void OnCheckedChanged(EventArgs e)
+		{
+			base.OnCheckedChanged(e);
+			EditValueChanged?.Invoke(this, e);
+		}
+	}
+
+	public class ComboBoxEdit : ComboBox
+	{
+		string toolTip;
+		object lastValue;
+
+		public ComboBoxEdit()
+		{
+			Properties = new RepositoryItemComboBox(this);
+			Properties.Changed += () =>
+			{
+				ComboBoxStyle style = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+				if (DropDownStyle != style) DropDownStyle = style;
+			};
+		}
+
+		public RepositoryItemComboBox Properties { get; }
+		public string ToolTip { get { return toolTip; } set { toolTip = value; Tips.Set(this, value); } }
+		public event EventHandler EditValueChanged;
+
+		public object EditValue
+		{
+			get { return SelectedIndex >= 0 ? SelectedItem : (DropDownStyle == ComboBoxStyle.DropDown && Text.Length > 0 ? Text : null); }
+			set
+			{
+				int i = value == null ? -1 : Items.IndexOf(value);
+				SelectedIndex = i;
+				if (i < 0 && value != null && DropDownStyle == ComboBoxStyle.DropDown) Text = value.ToString();
+				CheckValue();
+			}
+		}
+
+		void CheckValue()
+		{
+			object v = EditValue;
+			if (Equals(v, lastValue)) return;
+			lastValue = v;
+			EditValueChanged?.Invoke(this, EventArgs.Empty);
+		}
+
+		protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); CheckValue(); }
+		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); CheckValue(); }
+	}
+
+	/// <summary>A drop-down list over Properties.DataSource; EditValue is the chosen row, or its ValueMember.</summary>
+	public class LookUpEdit : ComboBox
+	{
+		sealed class Entry
+		{
+			public object Row;
+			public string Text;
+			public override string ToString() { return Text; }
+		}
+
+		string toolTip;
+		object editValue;
+		bool filling;
+
+		public LookUpEdit()
+		{
+			DropDownStyle = ComboBoxStyle.DropDownList;
+			Properties.Changed += Fill;
+		}
+
+		public RepositoryItemLookUpEdit Properties { get; } = new RepositoryItemLookUpEdit();
+		public string ToolTip { get { return toolTip; } set { toolTip = value; Tips.Set(this, value); } }
+		public event EventHandler EditValueChanged;
+
+		public object EditValue
+		{
+			get { return editValue; }
+			set
+			{
+				if (Equals(editValue, value)) return;
+				editValue = value;
+				Select(value);
+				EditValueChanged?.Invoke(this, EventArgs.Empty);
+			}
+		}
+
+		public int ItemIndex
+		{
+			get { return SelectedIndex; }
+			set { SelectedIndex = value; }
+		}
+
+		public object GetSelectedDataRow() { return SelectedIndex >= 0 ? ((Entry)Items[SelectedIndex]).Row : null; }
+
+		void Select(object value)
+		{
+			filling = true;
+			try
+			{
+				int found = -1;
+				for (int i = 0; i < Items.Count && found < 0 && value != null; i++)
+					if (Equals(Properties.GetValue(((Entry)Items[i]).Row), value)) found = i;
+				SelectedIndex = found;
+			}
+			finally { filling = false; }
+		}
+
+		void Fill()
+		{
+			filling = true;
+			try
+			{
+				BeginUpdate();
+				Items.Clear();
+				foreach (object row in Properties.Rows())
+					Items.Add(new Entry { Row = row, Text = Properties.GetDisplayText(row) });
+				EndUpdate();
+			}
+			finally { filling = false; }
+			Select(editValue);
+		}
+
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			base.OnSelectedIndexChanged(e);
+			if (filling || SelectedIndex < 0) return;
+			object v = Properties.GetValue(((Entry)Items[SelectedIndex]).Row);
+			if (Equals(v, editValue)) return;
+			editValue = v;
+			EditValueChanged?.Invoke(this, EventArgs.Empty);
+		}
+	}
+
+	public class PictureEdit : PictureBox
+	{
+		string toolTip;
+		object editValue;
+		public PictureEdit() { Properties.Changed += () => SizeMode = Properties.SizeMode == PictureSizeMode.Stretch ? PictureBoxSizeMode.StretchImage : Properties.SizeMode == PictureSizeMode.Clip ? PictureBoxSizeMode.Normal : PictureBoxSizeMode.Zoom; }
+		public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
+		public string ToolTip { get { return toolTip; } set { toolTip = value; Tips.Set(this, value); } }
+		public event EventHandler EditValueChanged;
+
+		/// <summary>An Image, or the bytes of one.</summary>
+		public object EditValue
+		{
+			get { return editValue ?? Image; }
+			set
+			{
+				editValue = value;
+				byte[] bytes = value as byte[];
+				Image = bytes != null && bytes.Length > 0 ? Image.FromStream(new MemoryStream(bytes)) : value as Image;
+				EditValueChanged?.Invoke(this, EventArgs.Empty);
+			}
+		}
+	}
+
+	public static class XtraMessageBox
+	{
+		public static DialogResult Show(string text) { return MessageBox.Show(text); }
+		public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
+		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
+		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
+		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(text, caption, buttons, icon, defaultButton); }
+		public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
+	}
+}

@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Faktura.Business;
+using Faktura.Business.Entities;
+using Faktura.Business.Helpers;
+using Faktura.Core.Workers;
+using Faktura.Filters;
+using Faktura.Helpers;
+using Xunit;
+
+namespace Tests
+{
+	public class DocumentsTests
+	{
+		[Fact]
+		public void TotalsOfLinesWithVatAndDiscount()
+		{
+			var towary = new List<TowarDokumentu>
+			{
+				// 10 % off 100,00 / 123,00, two pieces: 180,00 net, 221,40 gross.
+				new TowarDokumentu { Ilosc = 2, CenaNetto = 100m, CenaBrutto = 123m, Rabat = 10 },
+				new TowarDokumentu { Ilosc = 3, CenaNetto = 10m, CenaBrutto = TowarWorker.WyliczCeneBrutto(10m, 8) }
+			};
+			NettoVatBrutto suma = DokumentWorker.GetNettoVatBrutto(towary);
+			Assert.Equal(210.00m, suma.Netto);
+			Assert.Equal(253.80m, suma.Brutto);
+			Assert.Equal(43.80m, suma.Vat);
+			Assert.Equal(110.70m, TowarWorker.WyliczCeneBrutto(90m, 23));
+			Assert.Equal(90.00m, TowarWorker.WyliczCeneNetto(110.70m, 23));
+			Assert.Equal(12.5m, TowarWorker.WyliczRabat(80m, 70m));
+		}
+
+		[Fact]
+		public void FullNumberFromTemplate()
+		{
+			Assert.Equal("FV/12/2026", SzablonNumeracjiDokumentuHelper.GetNumerPelny("[symbol]/[numer dokumentu]/[rok]/[--]/[--]", "FV", "12", new DateTime(2026, 3, 5)));
+			string szablon = SzablonNumeracjiDokumentuHelper.GetSzablon("[numer dokumentu]", "[--]", "[dzień]", "[miesiąc]", "[symbol]");
+			Assert.Equal("7/05/03/FK", SzablonNumeracjiDokumentuHelper.GetNumerPelny(szablon, "FK", "7", new DateTime(2026, 3, 5)));
+
+			// The five parts go back to the editor's combos unchanged.
+			string a, b, c, d, e;
+			SzablonNumeracjiDokumentuHelper.Items(out a, out b, out c, out d, out e, szablon);
+			Assert.Equal(new[] { "[numer dokumentu]", "[--]", "[dzień]", "[miesiąc]", "[symbol]" }, new[] { a, b, c, d, e });
+		}
+
+		[Theory]
+		[InlineData("10000", "dziesięć tysięcy zł. zero gr.")]
+		[InlineData("110000", "sto dziesięć tysięcy zł. zero gr.")]
+		[InlineData("1000000", "jeden milion zł. zero gr.")]
+		[InlineData("2000000.50", "dwa miliony zł. pięćdziesiąt gr.")]
+		[InlineData("1234.56", "jeden tysiąc dwieście trzydzieści cztery zł. pięćdziesiąt sześć gr.")]
+		[InlineData("0.05", "zero zł. pięć gr.")]
+		[InlineData("-150.25", "minus sto pięćdziesiąt zł. dwadzieścia pięć gr.")]
+		public void AmountInWords(string kwota, string slownie)
+		{
+			string wynik = KwotaSlownie.ToSlownie(decimal.Parse(kwota, System.Globalization.CultureInfo.InvariantCulture));
+			Assert.Equal(slownie, Regex.Replace(wynik, @"\s+", " "));
+		}
+
+		[Fact]
+		public void FilterStringOnAListOfDocuments()
+		{
+			var vat = new RodzajDokumentu { Nazwa = "Faktura VAT" };
+			var pro = new RodzajDokumentu { Nazwa = "Faktura pro forma" };
+			var fv = new SzablonNumeracjiDokumentu { Nazwa = "Faktury", Symbol = "FV" };
+			var pf = new SzablonNumeracjiDokumentu { Nazwa = "Pro forma", Symbol = "PF" };
+			DateTime dzis = DateTime.Today;
+			var lista = new List<Dokument>
+			{
+				// Issued today at 14:30: the default range (today to today) must keep it.
+				new Dokument { Numer = 1, Rodzaj = vat, SzablonNumeracji = fv, SumaBrutto = 100m, DataWystawienia = dzis.AddHours(14.5), DataSprzedazy = dzis },
+				new Dokument { Numer = 2, Rodzaj = vat, SzablonNumeracji = fv, SumaBrutto = 2500.50m, DataWystawienia = dzis.AddDays(-3), DataSprzedazy = dzis.AddDays(-3) },
+				new Dokument { Numer = 3, Rodzaj = pro, SzablonNumeracji = pf, SumaBrutto = 40m, DataWystawienia = dzis.AddDays(1), DataSprzedazy = dzis.AddDays(1) }
+			};
+			using (var filter = new DokumentyFilter())
+			using (var grid = new GridControl())
+			{
+				var view = new GridView();
+				grid.MainView = view;
+				grid.DataSource = lista;
+				filter.FilterChanged += (f, parent) => view.ActiveFilterString = f;
+				filter.Rodzaje = new List<RodzajDokumentu> { vat, pro };
+				filter.Szablony = new List<SzablonNumeracjiDokumentu> { fv, pf };
+				Assert.Equal(3, view.RowCount);
+
+				filter.SetFilter("ceDataWystawienia", "Checked", true);
+				Assert.Equal(1, view.RowCount);
+				Assert.Same(lista[0], view.GetRow(0));
+				filter.SetFilter("ceDataWystawienia", "Checked", false);
+
+				filter.SetFilter("ceKwota", "Checked", true);
+				filter.SetFilter("txtKwotaOd", "Value", 50m);
+				filter.SetFilter("txtKwotaDo", "Value", 2500.50m);
+				Assert.Equal(2, view.RowCount);
+				filter.SetFilter("ceKwota", "Checked", false);
+
+				filter.SetFilter("ceNumery", "Checked", true);
+				filter.SetFilter("seNumerOd", "Value", 2m);
+				filter.SetFilter("seNumerDo", "Value", 3m);
+				filter.SetFilter("cbSzablony", "SelectedIndex", 1);
+				Assert.Same(lista[1], view.GetRow(0));
+				Assert.Equal(1, view.RowCount);
+
+				filter.SetFilter("cbSzablony", "SelectedIndex", 0);
+				filter.SetFilter("cbRodzaje", "SelectedIndex", 2);
+				Assert.Same(lista[2], view.GetRow(0));
+				Assert.Equal(1, view.RowCount);
+			}
+		}
+	}
+
+	[Collection(TestDatabase.Name)]
+	public class DocumentsNumberingTests
+	{
+		public DocumentsNumberingTests()
+		{
+			TestDatabase.Use();
+		}
+
+		[Fact]
+		public void NextNumberByYearAndByMonth()
+		{
+			Firma firma = new Firma { Nazwa = "Numeracja" };
+			var roczna = new SzablonNumeracjiDokumentu { Nazwa = "Roczna", Symbol = "R", Szablon = "[symbol]/[numer dokumentu]/[rok]/[--]/[--]" };
+			var miesieczna = new SzablonNumeracjiDokumentu { Nazwa = "Miesięczna", Symbol = "M", NumeracjaComiesieczna = 1 };
+			NHibernateSessionManager.InTransaction(s =>
+			{
+				s.Save(firma);
+				s.Save(roczna);
+				s.Save(miesieczna);
+				s.Save(new Dokument { Firma = firma, SzablonNumeracji = roczna, Numer = 1, DataWystawienia = new DateTime(2026, 1, 10) });
+				s.Save(new Dokument { Firma = firma, SzablonNumeracji = roczna, Numer = 2, DataWystawienia = new DateTime(2026, 3, 5, 10, 50, 0) });
+				s.Save(new Dokument { Firma = firma, SzablonNumeracji = roczna, Numer = 7, DataWystawienia = new DateTime(2025, 12, 31) });
+				s.Save(new Dokument { Firma = firma, SzablonNumeracji = miesieczna, Numer = 4, DataWystawienia = new DateTime(2026, 3, 31, 23, 0, 0) });
+			});
+			firma.SetDefault();
+			RodzajDokumentu rodzaj = RodzajDokumentu.GetRodzajDokumentuByEnum(RodzajDokumentuEnum.FakturaVat);
+
+			Assert.Equal(3, DokumentHelper.GetNextNumber(rodzaj, roczna, new DateTime(2026, 6, 1)));
+			Assert.Equal(8, DokumentHelper.GetNextNumber(rodzaj, roczna, new DateTime(2025, 12, 31, 12, 0, 0)));
+			Assert.Equal(1, DokumentHelper.GetNextNumber(rodzaj, roczna, new DateTime(2027, 1, 1)));
+			Assert.Equal(5, DokumentHelper.GetNextNumber(rodzaj, miesieczna, new DateTime(2026, 3, 1)));
+			Assert.Equal(1, DokumentHelper.GetNextNumber(rodzaj, miesieczna, new DateTime(2026, 4, 1)));
+			Assert.Equal(1, DokumentHelper.GetNextNumber(null, null, DateTime.Today));
+		}
+	}
+}
