@@ -1,14 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
 using Faktura.Business;
 using Faktura.Business.Entities;
 using Faktura.Business.Helpers;
 using Faktura.Core.Workers;
 using Faktura.Filters;
 using Faktura.Helpers;
+using Faktura.Modules;
 using Xunit;
 
 namespace Tests
@@ -86,10 +91,11 @@ namespace Tests
 				filter.Szablony = new List<SzablonNumeracjiDokumentu> { fv, pf };
 				Assert.Equal(3, view.RowCount);
 
-				filter.SetFilter("ceDataWystawienia", "Checked", true);
+				// Bound to CheckStateChanged, which mono raises for CheckState (as for a click), not for Checked.
+				filter.SetFilter("ceDataWystawienia", "CheckState", System.Windows.Forms.CheckState.Checked);
 				Assert.Equal(1, view.RowCount);
 				Assert.Same(lista[0], view.GetRow(0));
-				filter.SetFilter("ceDataWystawienia", "Checked", false);
+				filter.SetFilter("ceDataWystawienia", "CheckState", System.Windows.Forms.CheckState.Unchecked);
 
 				filter.SetFilter("ceKwota", "Checked", true);
 				filter.SetFilter("txtKwotaOd", "Value", 50m);
@@ -145,6 +151,89 @@ namespace Tests
 			Assert.Equal(5, DokumentHelper.GetNextNumber(rodzaj, miesieczna, new DateTime(2026, 3, 1)));
 			Assert.Equal(1, DokumentHelper.GetNextNumber(rodzaj, miesieczna, new DateTime(2026, 4, 1)));
 			Assert.Equal(1, DokumentHelper.GetNextNumber(null, null, DateTime.Today));
+		}
+	}
+
+	[Collection(TestDatabase.Name)]
+	public class DocumentsUiTests
+	{
+		public DocumentsUiTests()
+		{
+			TestDatabase.Use();
+		}
+
+		[Fact]
+		public void NewInvoiceForACustomerWithTwoLinesIsNumberedAndSaved()
+		{
+			var session = NHibernateSessionManager.GetCurrentSession();
+			StawkaVat vat = session.CreateCriteria<StawkaVat>().List<StawkaVat>().First(s => s.Wartosc == 23);
+			Firma firma = new Firma { Nazwa = "Faktury", Adres = "Długa 1", Miejscowosc = "Łódź", Nip = "1234567890" };
+			NHibernateSessionManager.InTransaction(s =>
+			{
+				s.Save(firma);
+				s.Save(new Kontrahent { Nazwa = "Klient", Adres = "Polna 2", Miejscowosc = "Kraków", Nip = "1111111111", Firma = firma });
+				s.Save(new Towar { Nazwa = "Szafa", CenaNetto = 100m, CenaBrutto = 123m, StawkaVat = vat, Firma = firma, GrupaTowarow = GrupaTowaru.Default });
+			});
+			firma.SetDefault();
+			Dokumenty modul = new Dokumenty();
+			DialogResult bezNabywcy = DialogResult.OK;
+			decimal numerKoncowej = 0, nettoKoncowej = 0;
+
+			Ui.OnForm("Nowy dokument", frm =>
+			{
+				// A buyer without a name keeps the dialog open.
+				Ui.Click(frm, "buttonAccept");
+				bezNabywcy = frm.DialogResult;
+
+				Ui.OnForm("Wybierz nabywcę", f => Ui.Click(f, "buttonAccept"));
+				// Buttons act only on the shown tab, as for a user.
+				Ui.Find<XtraTabControl>(frm, "tabControl").SelectedTabPageIndex = 2;
+				Ui.Click(frm, "btnWybierzNabywce");
+				Ui.Find<XtraTabControl>(frm, "tabControl").SelectedTabPageIndex = 1;
+				Ui.OnForm("Dodaj towar / usługę", f =>
+				{
+					Ui.OnForm("Wybierz towar / usługę", t => Ui.Click(t, "buttonAccept"));
+					Ui.Click(f, "btnTowar");
+					Ui.Find<SpinEdit>(f, "seRabat").Value = 0.10m;
+					Ui.Click(f, "buttonAccept");
+				});
+				Ui.Click(frm, "btnAddTowar");
+				Ui.OnForm("Dodaj towar / usługę", f =>
+				{
+					Ui.Find<TextEdit>(f, "txtNazwa").Text = "Montaż";
+					Ui.Find<LookUpEdit>(f, "lueStawkaVat").EditValue = vat;
+					Ui.Find<SpinEdit>(f, "seCenaNetto").Value = 50m;
+					Ui.Find<CheckEdit>(f, "ceZapisz").Checked = false;
+					Ui.Click(f, "buttonAccept");
+				});
+				Ui.Click(frm, "btnAddTowar");
+				Ui.Click(frm, "buttonAccept");
+			});
+			modul.ButtonClick("AddDokument");
+
+			Assert.NotEqual(DialogResult.OK, bezNabywcy);
+			Dokument dokument = session.CreateCriteria<Dokument>().List<Dokument>().Single(d => d.Firma == firma);
+			Assert.Equal(1, dokument.Numer);
+			Assert.Equal("FV/1/" + dokument.DataWystawienia.Year, dokument.NumerPelny);
+			Assert.Equal("Klient", dokument.Nabywca.Nazwa);
+			Assert.Equal(2, dokument.TowaryDokumentu.Count);
+			Assert.Equal(140.00m, dokument.SumaNetto);
+			Assert.Equal(32.20m, dokument.SumaVat);
+			Assert.Equal(172.20m, dokument.SumaBrutto);
+
+			// A final invoice settles the first one as an advance: its lines come back negated.
+			Ui.OnForm("Nowy dokument", frm =>
+			{
+				LookUpEdit rodzaj = Ui.Find<LookUpEdit>(frm, "lueDokument");
+				Ui.OnForm("Wybierz faktury zaliczkowe, które chcesz rozliczyć na fakturze końcowe", f => Ui.Click(f, "buttonAccept"));
+				rodzaj.EditValue = ((IList<RodzajDokumentu>)rodzaj.Properties.DataSource).Single(r => r.Nazwa == "Faktura końcowa");
+				numerKoncowej = Ui.Find<SpinEdit>(frm, "seNumer").Value;
+				nettoKoncowej = Ui.Find<OBRODOR.Dev.UI.Controls.NumericTextEdit>(frm, "txtNetto").Value;
+				Ui.Click(frm, "buttonCancel");
+			});
+			modul.ButtonClick("AddDokument");
+			Assert.Equal(2, numerKoncowej);
+			Assert.Equal(-140.00m, nettoKoncowej);
 		}
 	}
 }

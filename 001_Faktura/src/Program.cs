@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
+using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using Faktura.Core.Settings;
 using Faktura.Forms;
@@ -18,6 +19,8 @@ namespace Faktura
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			// błąd w obsłudze zdarzenia (np. brak połączenia z bazą danych) pokazujemy, a program działa dalej
+			Application.ThreadException += (sender, e) => XtraMessageBox.Show(e.Exception.GetBaseException().Message, "Faktura 365", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 			// okno nie przywraca skórki samo (zapisuje ją przy zamknięciu)
 			if (!string.IsNullOrEmpty(ShellViewSettings.Instance.SkinName))

@@ -19,6 +19,7 @@ namespace Faktura.Business
     /// </summary>
     public static class NHibernateSessionManager
     {
+        private static readonly object sync = new object();
         private static ISessionFactory factory;
         private static ISession session;
         // Parametry, z którymi zbudowano fabrykę lub z którymi się to nie udało (factory == null).
@@ -49,10 +50,17 @@ namespace Faktura.Business
 
         /// <summary>
         /// Wykonuje operacje w transakcji na sesji programu; przy błędzie wycofuje ją i przekazuje wyjątek dalej.
+        /// Wywołane wewnątrz innego InTransaction działa w transakcji zewnętrznej.
         /// </summary>
         public static void InTransaction(Action<ISession> work)
         {
             ISession current = GetCurrentSession();
+            ITransaction active = current.GetCurrentTransaction();
+            if (active != null && active.IsActive)
+            {
+                work(current);
+                return;
+            }
             using (ITransaction transaction = current.BeginTransaction())
             {
                 try
@@ -74,40 +82,46 @@ namespace Faktura.Business
         /// </summary>
         internal static void DatabaseSettingsChanged()
         {
-            if (connectionKey == null || connectionKey == GetConnectionKey(DatabaseSettings.Instance))
-                return;
-            if (session != null)
-                session.Dispose();
-            if (factory != null)
-                factory.Dispose();
-            session = null;
-            factory = null;
-            connectionKey = null;
+            lock (sync)
+            {
+                if (connectionKey == null || connectionKey == GetConnectionKey(DatabaseSettings.Instance))
+                    return;
+                if (session != null)
+                    session.Dispose();
+                if (factory != null)
+                    factory.Dispose();
+                session = null;
+                factory = null;
+                connectionKey = null;
+            }
         }
 
         private static ISessionFactory GetFactory()
         {
-            if (connectionKey != null)
-                return factory;
+            lock (sync)
+            {
+                if (connectionKey != null)
+                    return factory;
 
-            DatabaseSettings settings = DatabaseSettings.Instance;
-            connectionKey = GetConnectionKey(settings);
-            Configuration configuration = CreateConfiguration(settings);
-            if (configuration == null)
-                return null;
-            try
-            {
-                new SchemaUpdate(configuration).Execute(false, true);
-                ISessionFactory sessionFactory = configuration.BuildSessionFactory();
-                using (ISession s = sessionFactory.OpenSession())
-                    DaneStartowe.Wstaw(s);
-                factory = sessionFactory;
+                DatabaseSettings settings = DatabaseSettings.Instance;
+                connectionKey = GetConnectionKey(settings);
+                Configuration configuration = CreateConfiguration(settings);
+                if (configuration == null)
+                    return null;
+                try
+                {
+                    new SchemaUpdate(configuration).Execute(false, true);
+                    ISessionFactory sessionFactory = configuration.BuildSessionFactory();
+                    using (ISession s = sessionFactory.OpenSession())
+                        DaneStartowe.Wstaw(s);
+                    factory = sessionFactory;
+                }
+                catch (Exception ex)
+                {
+                    System.Diagnostics.Trace.WriteLine("Brak połączenia z bazą danych: " + ex);
+                }
+                return factory;
             }
-            catch (Exception ex)
-            {
-                System.Diagnostics.Trace.WriteLine("Brak połączenia z bazą danych: " + ex);
-            }
-            return factory;
         }
 
         private static string GetConnectionKey(DatabaseSettings settings)

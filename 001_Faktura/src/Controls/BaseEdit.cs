@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace Faktura.Controls
 {
@@ -36,13 +35,12 @@ namespace Faktura.Controls
 	/// </summary>
 	public class BindValidator
 	{
-		private readonly DXErrorProvider errorProvider;
+		private readonly ErrorProvider errorProvider;
 		private readonly Dictionary<Control, CancelEventHandler> binded = new Dictionary<Control, CancelEventHandler>();
 
 		public BindValidator(ContainerControl container)
 		{
-			errorProvider = new DXErrorProvider();
-			errorProvider.ContainerControl = container;
+			errorProvider = new ErrorProvider(container);
 		}
 
 		public void Bind(Control editor, Type entityType, string propertyName)
@@ -76,6 +74,8 @@ namespace Faktura.Controls
 			};
 			editor.Validating += handler;
 			binded[editor] = handler;
+			// Left of the editor, between it and its label: wide editors reach the edge of their group.
+			errorProvider.SetIconAlignment(editor, ErrorIconAlignment.MiddleLeft);
 		}
 
 		public void ClearBinded()

@@ -43,7 +43,6 @@ namespace Faktura.Core
 				module = (BaseFakturaModule)Activator.CreateInstance(tagObject.ModuleType);
 				module.ShellView = shell;
 				module.Dock = DockStyle.Fill;
-				modules.Add(tagObject.ModuleType, module);
 			}
 
 			// kategorie Ribbon innych modułów chowamy, moduł pokazuje swoją przez SelectCategory
@@ -57,6 +56,9 @@ namespace Faktura.Core
 
 			CurrentModule = module;
 			module.ShowModule(firstShow);
+			// moduł, którego pierwsze pokazanie się nie udało (np. brak bazy danych), zostanie utworzony ponownie
+			if (firstShow)
+				modules.Add(tagObject.ModuleType, module);
 			shell.SetText(tagObject.Caption);
 		}
 	}

@@ -51,7 +51,7 @@ namespace Faktura.Dialogs
             //Przyciski szablonów wydruku.
             foreach (SzablonWydruku szablon in NHibernateSessionManager.GetCurrentSession().CreateCriteria<SzablonWydruku>().List<SzablonWydruku>())
             {
-                BarButtonItem btnSzablon = new BarButtonItem { Caption = szablon.Nazwa, ButtonStyle = BarButtonStyle.Check, Tag = szablon };
+                BarButtonItem btnSzablon = new BarButtonItem { Caption = szablon.Nazwa, ButtonStyle = BarButtonStyle.Check, GroupIndex = 2, Tag = szablon };
                 btnSzablon.ItemClick += new ItemClickEventHandler(this.SzablonClick);
                 this.ribbonControl1.Items.Add(btnSzablon);
                 this.rpgSzablony.ItemLinks.Add(btnSzablon);

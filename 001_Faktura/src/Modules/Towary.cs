@@ -23,7 +23,7 @@ namespace Faktura.Modules
 		{
 			InitializeComponent();
 			// Loads every Towar and keeps only the current company's in memory. The list is read
-			// once, here, so later changes to the data are not shown.
+			// once, here; ButtonClick adds and removes its rows.
 			lista = NHibernateSessionManager.GetCurrentSession().CreateCriteria<Towar>()
 				.List<Towar>().Where(x => x.Firma == Context.DefaultFirma).ToList<Towar>();
 			gridControl1.DataSource = lista;
@@ -126,6 +126,35 @@ namespace Faktura.Modules
 			{
 				ButtonClick("EditTowar");
 			}
+		}
+
+		public override void ButtonClick(string tag)
+		{
+			base.ButtonClick(tag);
+			Towar towar = tag == "AddTowar" ? new Towar { Firma = Context.DefaultFirma } : CurrentTowar;
+			if (towar == null)
+				return;
+			if (tag == "DeleteTowar")
+			{
+				if (DevExpress.XtraEditors.XtraMessageBox.Show("Usunąć towar " + towar.Nazwa + "?", "Usuń towar",
+					MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+					return;
+				NHibernateSessionManager.InTransaction(s => s.Delete(towar));
+				lista.Remove(towar);
+			}
+			else if (tag == "AddTowar" || tag == "EditTowar")
+			{
+				using (frmEditTowar frm = new frmEditTowar(towar))
+				{
+					if (frm.ShowDialog() != DialogResult.OK)
+						return;
+				}
+				NHibernateSessionManager.InTransaction(s => s.SaveOrUpdate(towar));
+				if (!lista.Contains(towar))
+					lista.Add(towar);
+			}
+			gridView1.RefreshData();
+			ChangeRibbonState(CurrentTowar != null);
 		}
 	}
 }

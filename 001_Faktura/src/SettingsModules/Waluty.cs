@@ -67,6 +67,15 @@ namespace Faktura.SettingsModules
 		/// </summary>
 		public void SaveSettings()
 		{
+			// Waluty usunięte w siatce (Ctrl+Del) znikają z bazy; używana w dokumentach wraca na listę.
+			foreach (Waluta waluta in NHibernateSessionManager.GetCurrentSession().CreateCriteria<Waluta>().List<Waluta>()
+				.Where(x => !lista.Contains(x)).ToList())
+			{
+				if (BaseSlownik<Waluta>.Uzywany(waluta))
+					bindingLista.Add(waluta);
+				else
+					NHibernateSessionManager.InTransaction(s => s.Delete(waluta));
+			}
 		}
 
 		/// <summary>

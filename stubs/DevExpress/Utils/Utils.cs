@@ -6,7 +6,6 @@ namespace DevExpress.Utils
 {
 	public enum DefaultBoolean { True, False, Default }
 	public enum HorzAlignment { Default, Near, Center, Far }
-	public enum VertAlignment { Default, Top, Center, Bottom }
 	public enum FormatType { None, Numeric, DateTime, Custom }
 
 	public class FormatInfo
@@ -36,7 +35,6 @@ namespace DevExpress.Utils
 	public class TextOptions
 	{
 		public HorzAlignment HAlignment { get; set; }
-		public VertAlignment VAlignment { get; set; }
 	}
 
 	public class AppearanceObject

@@ -15,8 +15,8 @@ using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraBars
 {
-	public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-	public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
+	public enum BarItemVisibility { Always, Never }
+	public enum BarButtonStyle { Default, Check }
 
 	public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -41,7 +41,7 @@ namespace DevExpress.XtraBars
 
 	public class BarItem : Component
 	{
-		string caption = "", hint;
+		string caption = "";
 		Image glyph, largeGlyph;
 		bool enabled = true;
 		BarItemVisibility visibility;
@@ -55,7 +55,6 @@ namespace DevExpress.XtraBars
 		public int Id { get; set; }
 		public string Name { get; set; }
 		public string Caption { get { return caption; } set { Set(ref caption, value ?? ""); } }
-		public string Hint { get { return hint; } set { Set(ref hint, value); } }
 		public Image Glyph { get { return glyph; } set { Set(ref glyph, value); } }
 		public Image LargeGlyph { get { return largeGlyph; } set { Set(ref largeGlyph, value); } }
 		public bool Enabled { get { return enabled; } set { Set(ref enabled, value); } }
@@ -85,7 +84,7 @@ namespace DevExpress.XtraBars
 			b.ImageScaling = ToolStripItemImageScaling.None;
 			if (image != null && large) b.TextImageRelation = TextImageRelation.ImageAboveText;
 			b.Enabled = enabled;
-			b.ToolTipText = hint ?? caption;
+			b.ToolTipText = caption;
 			b.Click += (s, e) => Click(link);
 			return b;
 		}
@@ -101,7 +100,7 @@ namespace DevExpress.XtraBars
 
 		internal override void Click(BarItemLink link)
 		{
-			if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown)
+			if (ButtonStyle == BarButtonStyle.Check)
 			{
 				// A pressed button of a group comes up only when the group allows all up.
 				if (!down || GroupIndex == 0 || AllowAllUp) Down = !down;
@@ -146,7 +145,6 @@ namespace DevExpress.XtraBars
 		internal BarItemLink(BarItem item) { Item = item; }
 		public BarItem Item { get; }
 		public bool BeginGroup { get; set; }
-		public string Caption { get { return Item.Caption; } }
 	}
 
 	public class BarButtonItemLink : BarItemLink
@@ -165,10 +163,6 @@ namespace DevExpress.XtraBars
 			Add(link);
 			return link;
 		}
-		public void Remove(BarItem item)
-		{
-			for (int i = Count - 1; i >= 0; i--) if (this[i].Item == item) RemoveAt(i);
-		}
 	}
 
 	public class BarItems : NotifyingCollection<BarItem>
@@ -176,34 +170,15 @@ namespace DevExpress.XtraBars
 		readonly RibbonControl owner;
 		internal BarItems(RibbonControl owner) { this.owner = owner; }
 		protected override void InsertItem(int index, BarItem item) { item.Owner = owner; base.InsertItem(index, item); }
-		public BarItem FindById(int id) { foreach (BarItem item in this) if (item.Id == id) return item; return null; }
 	}
 
-	/// <summary>A context menu of item links.</summary>
+	/// <summary>The ribbon's context menu; nothing in the program shows it.</summary>
 	public class PopupMenu : Component, ISupportInitialize
 	{
 		public PopupMenu() { }
 		public PopupMenu(IContainer container) { container?.Add(this); }
 		public RibbonControl Ribbon { get; set; }
 		public string Name { get; set; }
-		public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-		public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
-
-		public void ShowPopup(Point screenPoint)
-		{
-			ContextMenuStrip menu = new ContextMenuStrip();
-			foreach (BarItemLink link in ItemLinks)
-			{
-				if (link.Item.Visibility == BarItemVisibility.Never) continue;
-				if (link.BeginGroup && menu.Items.Count > 0) menu.Items.Add(new ToolStripSeparator());
-				BarItemLink l = link;
-				ToolStripItem mi = menu.Items.Add(link.Item.Caption, link.Item.Glyph, (s, e) => l.Item.Click(l));
-				mi.Enabled = link.Item.Enabled;
-			}
-			menu.Closed += (s, e) => ((ContextMenuStrip)s).BeginInvoke(new Action(((ContextMenuStrip)s).Dispose));
-			menu.Show(screenPoint);
-		}
-
 		public void BeginInit() { }
 		public void EndInit() { }
 	}
@@ -231,8 +206,8 @@ namespace DevExpress.XtraBars.Helpers
 namespace DevExpress.XtraBars.Ribbon
 {
 	[Flags]
-	public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
-	public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, TabletOffice, OfficeUniversal }
+	public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, All = 7 }
+	public enum RibbonControlStyle { Default, Office2013, MacOffice }
 	public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
 
 	/// <summary>A page, group or category: its Text and Visible show at once.</summary>

@@ -294,7 +294,8 @@ namespace DevExpress.XtraEditors
 	public class ComboBoxEdit : ComboBox
 	{
 		string toolTip;
-		object lastValue;
+		object editValue;
+		bool updating;
 
 		public ComboBoxEdit()
 		{
@@ -310,28 +311,48 @@ namespace DevExpress.XtraEditors
 		public string ToolTip { get { return toolTip; } set { toolTip = value; Tips.Set(this, value); } }
 		public event EventHandler EditValueChanged;
 
+		/// <summary>The chosen item, or the typed text; it stays as set even when it is not in the list.</summary>
 		public object EditValue
 		{
-			get { return SelectedIndex >= 0 ? SelectedItem : (DropDownStyle == ComboBoxStyle.DropDown && Text.Length > 0 ? Text : null); }
+			get { return editValue; }
 			set
 			{
-				int i = value == null ? -1 : Items.IndexOf(value);
-				SelectedIndex = i;
-				if (i < 0 && value != null && DropDownStyle == ComboBoxStyle.DropDown) Text = value.ToString();
-				CheckValue();
+				updating = true;
+				try
+				{
+					int i = value == null ? -1 : Items.IndexOf(value);
+					SetValue(value);
+					SelectedIndex = i;
+					if (i < 0 && DropDownStyle == ComboBoxStyle.DropDown) Text = Convert.ToString(value);
+				}
+				finally { updating = false; }
 			}
 		}
 
-		void CheckValue()
+		public new object SelectedItem
 		{
-			object v = EditValue;
-			if (Equals(v, lastValue)) return;
-			lastValue = v;
+			get { return editValue; }
+			set { EditValue = value; }
+		}
+
+		void SetValue(object value)
+		{
+			if (Equals(value, editValue)) return;
+			editValue = value;
 			EditValueChanged?.Invoke(this, EventArgs.Empty);
 		}
 
-		protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); CheckValue(); }
-		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); CheckValue(); }
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			if (!updating && SelectedIndex >= 0) SetValue(Items[SelectedIndex]);
+			base.OnSelectedIndexChanged(e);
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			if (!updating && SelectedIndex < 0 && DropDownStyle == ComboBoxStyle.DropDown) SetValue(Text);
+			base.OnTextChanged(e);
+		}
 	}
 
 	/// <summary>A drop-down list over Properties.DataSource; EditValue is the chosen row, or its ValueMember.</summary>
@@ -369,14 +390,6 @@ namespace DevExpress.XtraEditors
 				EditValueChanged?.Invoke(this, EventArgs.Empty);
 			}
 		}
-
-		public int ItemIndex
-		{
-			get { return SelectedIndex; }
-			set { SelectedIndex = value; }
-		}
-
-		public object GetSelectedDataRow() { return SelectedIndex >= 0 ? ((Entry)Items[SelectedIndex]).Row : null; }
 
 		void Select(object value)
 		{

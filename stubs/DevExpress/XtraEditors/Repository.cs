@@ -13,14 +13,13 @@ using DevExpress.XtraEditors.Mask;
 
 namespace DevExpress.XtraEditors.Controls
 {
-	public enum ButtonPredefines { Ellipsis, Down, Up, Left, Right, Close, OK, Plus, Minus, Redo, Undo, Delete, Search, Clear, Combo, DropDown, Glyph, SpinUp, SpinDown, SpinLeft, SpinRight }
-	public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-	public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-	public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
+	public enum ButtonPredefines { Combo }
+	public enum BorderStyles { Default, NoBorder, Simple }
+	public enum TextEditStyles { Standard, DisableTextEditor }
+	public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze }
 
 	public class EditorButton
 	{
-		public EditorButton() { }
 		public EditorButton(ButtonPredefines kind) { Kind = kind; }
 		public ButtonPredefines Kind { get; set; }
 	}
@@ -32,9 +31,7 @@ namespace DevExpress.XtraEditors.Controls
 
 	public class LookUpColumnInfo
 	{
-		public LookUpColumnInfo() { }
 		public LookUpColumnInfo(string fieldName, int width, string caption) { FieldName = fieldName; Width = width; Caption = caption; }
-		public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
 		public string FieldName { get; set; }
 		public string Caption { get; set; }
 		public int Width { get; set; }
@@ -54,22 +51,16 @@ namespace DevExpress.XtraEditors.Controls
 		public object this[int index] { get { return owner.Items[index]; } }
 		public int Add(object item) { return owner.Items.Add(item); }
 		public void AddRange(object[] items) { owner.Items.AddRange(items); }
-		public void Remove(object item) { owner.Items.Remove(item); }
 		public void Clear() { owner.Items.Clear(); }
-		public bool Contains(object item) { return owner.Items.Contains(item); }
-		public int IndexOf(object item) { return owner.Items.IndexOf(item); }
 		public IEnumerator GetEnumerator() { return owner.Items.GetEnumerator(); }
 	}
 }
 
 namespace DevExpress.XtraEditors.Mask
 {
-	public enum MaskType { None, Numeric, DateTime, DateTimeAdvancingCaret, Simple, Regular, RegEx, Custom }
-
 	public class MaskProperties
 	{
 		public string EditMask { get; set; } = "";
-		public MaskType MaskType { get; set; }
 		public bool UseMaskAsDisplayFormat { get; set; }
 	}
 }
@@ -95,8 +86,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 		public DXErrorProvider(IContainer container) { container?.Add(this); }
 		public ContainerControl ContainerControl { get { return provider.ContainerControl; } set { provider.ContainerControl = value; } }
 		public void SetError(Control control, string text) { provider.SetError(control, text); }
-		public string GetError(Control control) { return provider.GetError(control); }
-		public void ClearErrors() { provider.Clear(); }
 		public void BeginInit() { }
 		public void EndInit() { }
 		protected override void Dispose(bool disposing) { if (disposing) provider.Dispose(); base.Dispose(disposing); }
@@ -137,7 +126,6 @@ namespace DevExpress.XtraEditors.Repository
 		char passwordChar;
 		public MaskProperties Mask { get; } = new MaskProperties();
 		public FormatInfo DisplayFormat { get; } = new FormatInfo();
-		public FormatInfo EditFormat { get; } = new FormatInfo();
 		public int MaxLength { get { return maxLength; } set { Set(ref maxLength, value); } }
 		public char PasswordChar { get { return passwordChar; } set { Set(ref passwordChar, value); } }
 	}

@@ -20,8 +20,6 @@ namespace DevExpress.XtraSplashScreen
 	{
 		static Form shown;
 
-		public static bool IsSplashFormVisible { get { return shown != null && shown.Visible; } }
-
 		public static void ShowForm(Type type) { ShowForm(null, type, false, false); }
 
 		public static void ShowForm(Form parentForm, Type type, bool useFadeIn, bool useFadeOut)

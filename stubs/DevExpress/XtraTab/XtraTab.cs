@@ -28,9 +28,7 @@ namespace DevExpress.XtraTab
 		internal XtraTabPageCollection(XtraTabControl owner) { this.owner = owner; }
 		public int Count { get { return All.Count; } }
 		public XtraTabPage this[int index] { get { return All[index]; } }
-		public void Add(XtraTabPage page) { page.Attach(owner); All.Add(page); owner.ShowPages(); }
 		public void AddRange(XtraTabPage[] pages) { foreach (XtraTabPage p in pages) { p.Attach(owner); All.Add(p); } owner.ShowPages(); }
-		public void Remove(XtraTabPage page) { All.Remove(page); owner.ShowPages(); }
 		public IEnumerator<XtraTabPage> GetEnumerator() { return All.GetEnumerator(); }
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return All.GetEnumerator(); }
 	}
@@ -42,10 +40,13 @@ namespace DevExpress.XtraTab
 		public new XtraTabPageCollection TabPages { get; }
 		public new AppearanceObject Appearance { get; } = new AppearanceObject();
 
+		XtraTabPage wanted;
+
+		/// <summary>The designer may choose the page before adding it; it is selected once shown.</summary>
 		public XtraTabPage SelectedTabPage
 		{
 			get { return SelectedTab as XtraTabPage; }
-			set { if (value != null && base.TabPages.Contains(value)) SelectedTab = value; }
+			set { wanted = value; if (value != null && base.TabPages.Contains(value)) SelectedTab = value; }
 		}
 
 		public int SelectedTabPageIndex
@@ -56,7 +57,7 @@ namespace DevExpress.XtraTab
 
 		internal void ShowPages()
 		{
-			XtraTabPage selected = SelectedTabPage;
+			XtraTabPage selected = wanted != null && !base.TabPages.Contains(wanted) ? wanted : SelectedTabPage;
 			int shown = 0;
 			foreach (XtraTabPage page in TabPages.All)
 			{
@@ -66,6 +67,14 @@ namespace DevExpress.XtraTab
 				if (page.PageVisible) shown++;
 			}
 			if (selected != null && selected.PageVisible) SelectedTab = selected;
+		}
+
+		/// <summary>A page caption such as "&1 Ogólne" selects its page with Alt+1.</summary>
+		protected override bool ProcessMnemonic(char charCode)
+		{
+			foreach (TabPage page in base.TabPages)
+				if (IsMnemonic(charCode, page.Text)) { SelectedTab = page; return true; }
+			return base.ProcessMnemonic(charCode);
 		}
 
 		public void BeginInit() { }

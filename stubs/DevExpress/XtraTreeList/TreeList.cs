@@ -94,11 +94,8 @@ namespace DevExpress.XtraTreeList.Columns
 {
 	public class TreeListColumn
 	{
-		public string Caption { get; set; }
-		public string FieldName { get; set; }
 		public bool Visible { get; set; }
 		public int VisibleIndex { get; set; } = -1;
-		public int Width { get; set; } = 75;
 	}
 
 	public class TreeListColumnCollection : List<TreeListColumn>
@@ -111,12 +108,10 @@ namespace DevExpress.XtraTreeList.Nodes
 {
 	public class TreeListNode
 	{
-		readonly object[] values;
 		internal readonly TreeNode TreeNode;
 
 		internal TreeListNode(object[] values)
 		{
-			this.values = values;
 			TreeNode = new TreeNode(values.Length > 0 ? Convert.ToString(values[0]) : "") { Tag = this };
 			Nodes = new TreeListNodes(TreeNode.Nodes);
 		}
@@ -124,9 +119,6 @@ namespace DevExpress.XtraTreeList.Nodes
 		public object Tag { get; set; }
 		public TreeListNodes Nodes { get; }
 		public bool HasChildren { get { return Nodes.Count > 0; } }
-		public TreeListNode ParentNode { get { return TreeNode.Parent?.Tag as TreeListNode; } }
-		public bool Expanded { get { return TreeNode.IsExpanded; } set { if (value) TreeNode.Expand(); else TreeNode.Collapse(); } }
-		public object GetValue(int columnIndex) { return columnIndex < values.Length ? values[columnIndex] : null; }
 	}
 
 	public class TreeListNodes : IEnumerable

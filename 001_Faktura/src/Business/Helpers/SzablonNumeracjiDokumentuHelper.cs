@@ -5,9 +5,9 @@ using System.Text.RegularExpressions;
 namespace Faktura.Business.Helpers
 {
     /// <summary>
-    /// Szablon numeracji to pięć członów rozdzielonych "/", np.
-    /// "[symbol]/[numer dokumentu]/[rok]/[--]/[--]"; numer pełny to człony niepuste rozdzielone "/",
-    /// np. "FV/12/2026".
+    /// Szablon numeracji to pięć członów zapisanych jeden za drugim, np.
+    /// "[symbol][numer dokumentu][rok][--][--]" (znaki między członami są pomijane); numer pełny to
+    /// człony niepuste rozdzielone "/", np. "FV/12/2026".
     /// </summary>
     public static class SzablonNumeracjiDokumentuHelper
     {
@@ -20,7 +20,7 @@ namespace Faktura.Business.Helpers
 
         public static string GetSzablon(string pierwszy, string drugi, string trzeci, string czwarty, string piaty)
         {
-            return string.Join("/", pierwszy, drugi, trzeci, czwarty, piaty);
+            return pierwszy + drugi + trzeci + czwarty + piaty;
         }
 
         /// <summary>

@@ -20,15 +20,19 @@ namespace Faktura.Core.Settings
     public class DatabaseSettings
     {
         private const string FileName = "DatabaseSettings.xml";
+        private static readonly object sync = new object();
         private static DatabaseSettings instance;
 
         public static DatabaseSettings Instance
         {
             get
             {
-                if (instance == null)
-                    instance = Load();
-                return instance;
+                lock (sync)
+                {
+                    if (instance == null)
+                        instance = Load();
+                    return instance;
+                }
             }
         }
 
