@@ -235,5 +235,38 @@ namespace Tests
 			Assert.Equal(2, numerKoncowej);
 			Assert.Equal(-140.00m, nettoKoncowej);
 		}
+
+		[Fact]
+		public void NewNumberingTemplateIsAddedAndChosen()
+		{
+			string wybrany = null;
+			Ui.OnForm("Nowy dokument", frm =>
+			{
+				Ui.OnForm("Wybór szablonu numeracji", lista =>
+				{
+					Ui.OnForm("Nowy szablon numeracji", f =>
+					{
+						var edit = Ui.Find<Faktura.Controls.EditSzablonNumeracjiDokumentu>(f, "editSzablon");
+						edit.Nazwa = "Miesięczne";
+						edit.Symbol = "FM";
+						edit.Comiesieczna = true;
+						edit.Szablon = "[symbol][numer dokumentu][miesiąc][rok][--]";
+						Ui.Click(f, "buttonAccept");
+					});
+					Ui.Click(lista, "btnDodajGrupe");
+					Ui.Click(lista, "buttonAccept");
+				});
+				Ui.Click(frm, "btnSzablonNumeracji");
+				wybrany = Ui.Find<LookUpEdit>(frm, "lueSzablony").Text;
+				Ui.Click(frm, "buttonCancel");
+			});
+			new Dokumenty().ButtonClick("AddDokument");
+
+			Assert.Equal("Miesięczne (FM)", wybrany);
+			SzablonNumeracjiDokumentu szablon = NHibernateSessionManager.GetCurrentSession().QueryOver<SzablonNumeracjiDokumentu>()
+				.Where(x => x.Symbol == "FM").SingleOrDefault();
+			Assert.Equal(1, szablon.NumeracjaComiesieczna);
+			Assert.Equal("FM/3/05/2026", SzablonNumeracjiDokumentuHelper.GetNumerPelny(szablon.Szablon, szablon.Symbol, "3", new DateTime(2026, 5, 1)));
+		}
 	}
 }

@@ -207,19 +207,17 @@ namespace Tests
 			int port = WolnyPort();
 			var serwer = new WebServer.Serwer(port, dane);
 			serwer.Start();
-			// As on the window's thread: the download completes through its message loop.
 			var context = SynchronizationContext.Current;
-			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			try
 			{
 				KursyWalut kursy = new KursyWalut();
+				// Other test classes drive windows on other threads at once, so the download completes on the thread pool.
+				SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
 				GridView view = null;
 				var koniec = new ManualResetEvent(false);
 				kursy.KursyWalutChanged += (s, e) => { view = (GridView)s; koniec.Set(); };
 				kursy.PobierzKursy(String.Format("http://127.0.0.1:{0}/kursy.xml", port));
-				for (int i = 0; i < 600 && !koniec.WaitOne(50); i++)
-					Application.DoEvents();
-				Assert.NotNull(view);
+				Assert.True(koniec.WaitOne(30000));
 
 				var lista = (IList<KursWaluty>)view.GridControl.DataSource;
 				Assert.Equal("Tabela A kursów średnich nr 240/A/NBP/2026 z dnia 2026-12-11", kursy.GetTableName());

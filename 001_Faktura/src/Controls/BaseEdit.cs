@@ -35,11 +35,13 @@ namespace Faktura.Controls
 	/// </summary>
 	public class BindValidator
 	{
+		private readonly ContainerControl container;
 		private readonly ErrorProvider errorProvider;
-		private readonly Dictionary<Control, CancelEventHandler> binded = new Dictionary<Control, CancelEventHandler>();
+		private readonly Dictionary<Control, Action> binded = new Dictionary<Control, Action>();
 
 		public BindValidator(ContainerControl container)
 		{
+			this.container = container;
 			errorProvider = new ErrorProvider(container);
 		}
 
@@ -54,8 +56,11 @@ namespace Faktura.Controls
 			IEnumerable<ValidationAttribute> rules = property.GetCustomAttributes<ValidationAttribute>(true);
 
 			if (binded.ContainsKey(editor))
-				editor.Validating -= binded[editor];
-			CancelEventHandler handler = (sender, e) =>
+				binded[editor]();
+			// Leave comes before Validating only when the focus moves away, not in ValidateChildren.
+			bool leaving = false;
+			EventHandler leave = (sender, e) => leaving = true;
+			CancelEventHandler validating = (sender, e) =>
 			{
 				// The text is checked for every editor, so a LookUpEdit is checked by the name it shows.
 				object value = string.IsNullOrEmpty(editor.Text) ? null : editor.Text;
@@ -70,21 +75,27 @@ namespace Faktura.Controls
 					}
 				}
 				errorProvider.SetError(editor, error ?? "");
-				e.Cancel = error != null;
+				// A container with AutoValidate EnableAllowFocusChange lets the focus go on (Mono would
+				// keep it); ValidateChildren fails either way.
+				e.Cancel = error != null && !(leaving && container.AutoValidate == AutoValidate.EnableAllowFocusChange);
+				leaving = false;
 			};
-			editor.Validating += handler;
-			binded[editor] = handler;
+			editor.Leave += leave;
+			editor.Validating += validating;
+			binded[editor] = () =>
+			{
+				editor.Leave -= leave;
+				editor.Validating -= validating;
+				errorProvider.SetError(editor, "");
+			};
 			// Left of the editor, between it and its label: wide editors reach the edge of their group.
 			errorProvider.SetIconAlignment(editor, ErrorIconAlignment.MiddleLeft);
 		}
 
 		public void ClearBinded()
 		{
-			foreach (KeyValuePair<Control, CancelEventHandler> pair in binded)
-			{
-				pair.Key.Validating -= pair.Value;
-				errorProvider.SetError(pair.Key, "");
-			}
+			foreach (Action unbind in binded.Values)
+				unbind();
 			binded.Clear();
 		}
 	}

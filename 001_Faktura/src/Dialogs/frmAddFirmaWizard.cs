@@ -132,6 +132,7 @@ namespace Faktura.Dialogs
 			// 
 			// frmAddFirmaWizard
 			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.ClientSize = new System.Drawing.Size(579, 490);
 			this.Name = "frmAddFirmaWizard";
 			this.Text = "Kreator nowej firmy";

@@ -94,6 +94,7 @@ namespace Faktura.Dialogs
 			// 
 			// frmChangeFirma
 			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.ClientSize = new System.Drawing.Size(504, 296);
 			this.Name = "frmChangeFirma";
 			this.Text = "Wybierz firmę";

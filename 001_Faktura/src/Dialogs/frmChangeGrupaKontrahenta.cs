@@ -93,6 +93,7 @@ namespace Faktura.Dialogs
 			// 
 			// frmChangeGrupaKontrahenta
 			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.ClientSize = new System.Drawing.Size(304, 296);
 			this.Name = "frmChangeGrupaKontrahenta";
 			this.Text = "Wybierz grupę kontrahenta";

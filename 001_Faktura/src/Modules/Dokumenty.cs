@@ -192,7 +192,7 @@ namespace Faktura.Modules
 			// 
 			this.dokumentyFilter.Dock = DockStyle.Top;
 			this.dokumentyFilter.Name = "dokumentyFilter";
-			this.dokumentyFilter.Size = new System.Drawing.Size(531, 142);
+			this.dokumentyFilter.Size = new System.Drawing.Size(531, 165);
 			this.dokumentyFilter.TabIndex = 1;
 			// 
 			// gridControl1

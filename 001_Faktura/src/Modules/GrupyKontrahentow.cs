@@ -167,12 +167,12 @@ namespace Faktura.Modules
 			// 
 			this.txtNazwa.Location = new System.Drawing.Point(80, 7);
 			this.txtNazwa.Name = "txtNazwa";
-			this.txtNazwa.Size = new System.Drawing.Size(200, 20);
+			this.txtNazwa.Size = new System.Drawing.Size(160, 20);
 			this.txtNazwa.TabIndex = 0;
 			// 
 			// btnDodaj
 			// 
-			this.btnDodaj.Location = new System.Drawing.Point(286, 5);
+			this.btnDodaj.Location = new System.Drawing.Point(246, 5);
 			this.btnDodaj.Name = "btnDodaj";
 			this.btnDodaj.Size = new System.Drawing.Size(75, 23);
 			this.btnDodaj.TabIndex = 1;
@@ -181,7 +181,7 @@ namespace Faktura.Modules
 			// 
 			// btnZmien
 			// 
-			this.btnZmien.Location = new System.Drawing.Point(366, 5);
+			this.btnZmien.Location = new System.Drawing.Point(326, 5);
 			this.btnZmien.Name = "btnZmien";
 			this.btnZmien.Size = new System.Drawing.Size(85, 23);
 			this.btnZmien.TabIndex = 2;
@@ -190,7 +190,7 @@ namespace Faktura.Modules
 			// 
 			// btnUsun
 			// 
-			this.btnUsun.Location = new System.Drawing.Point(456, 5);
+			this.btnUsun.Location = new System.Drawing.Point(416, 5);
 			this.btnUsun.Name = "btnUsun";
 			this.btnUsun.Size = new System.Drawing.Size(75, 23);
 			this.btnUsun.TabIndex = 3;

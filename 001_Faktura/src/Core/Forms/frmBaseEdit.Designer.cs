@@ -36,6 +36,9 @@ namespace Faktura.Core.Forms
 			// 
 			// bottomPanel
 			// 
+			// Mono validates when any control on the way to the focused one causes validation, so the
+			// panel must not either, or Anuluj could not be clicked away from an invalid field.
+			this.bottomPanel.CausesValidation = false;
 			this.bottomPanel.Controls.Add(this.buttonAccept);
 			this.bottomPanel.Controls.Add(this.buttonCancel);
 			this.bottomPanel.Location = new System.Drawing.Point(2, 264);
