@@ -25,17 +25,18 @@ namespace Tests
         public const string Name = "Baza danych";
         public const string ConnectionString = "Server=127.0.0.1;Database=faktura_test;User Id=faktura;Password=faktura";
         private static bool ready;
+        private static MySqlConnection blokada;
 
         public static void Use()
         {
             if (ready)
                 return;
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "faktura-tests-" + Guid.NewGuid().ToString("N")));
-            using (MySqlConnection connection = new MySqlConnection(ConnectionString))
-            {
-                connection.Open();
-                new MySqlCommand("DROP DATABASE faktura_test; CREATE DATABASE faktura_test CHARACTER SET utf8mb4", connection).ExecuteNonQuery();
-            }
+            // A test run holds the server lock "faktura_test" until it ends, so runs started at once wait for each other.
+            blokada = new MySqlConnection(ConnectionString);
+            blokada.Open();
+            new MySqlCommand("SELECT GET_LOCK('faktura_test', 900)", blokada).ExecuteScalar();
+            new MySqlCommand("DROP DATABASE faktura_test; CREATE DATABASE faktura_test CHARACTER SET utf8mb4", blokada).ExecuteNonQuery();
             DatabaseSettings.Instance.DatabaseType = DatabaseType.MySQL;
             DatabaseSettings.Instance.MySQLConfiguration = new MySQLConfiguration
             {

@@ -31,7 +31,8 @@ namespace Faktura.Controls
 
 	/// <summary>
 	/// Sprawdza wartość edytora regułami właściwości encji przy jego walidacji (Validating):
-	/// błędna wartość pokazuje błąd i zatrzymuje fokus, więc ValidateChildren zwraca false.
+	/// błędna wartość pokazuje błąd i zatrzymuje fokus (o ile AutoValidate kontenera nie pozwala go
+	/// zmienić), a ValidateChildren zwraca false.
 	/// </summary>
 	public class BindValidator
 	{
@@ -60,6 +61,7 @@ namespace Faktura.Controls
 			// Leave comes before Validating only when the focus moves away, not in ValidateChildren.
 			bool leaving = false;
 			EventHandler leave = (sender, e) => leaving = true;
+			EventHandler enter = (sender, e) => leaving = false;
 			CancelEventHandler validating = (sender, e) =>
 			{
 				// The text is checked for every editor, so a LookUpEdit is checked by the name it shows.
@@ -81,10 +83,12 @@ namespace Faktura.Controls
 				leaving = false;
 			};
 			editor.Leave += leave;
+			editor.Enter += enter;
 			editor.Validating += validating;
 			binded[editor] = () =>
 			{
 				editor.Leave -= leave;
+				editor.Enter -= enter;
 				editor.Validating -= validating;
 				errorProvider.SetError(editor, "");
 			};
