@@ -75,6 +75,10 @@ namespace Faktura.Forms
             if (needConfigureCompany)
                 ConfigureCompany();
 
+            // Anulowanie konfiguracji firmy zamyka program
+            if (IsDisposed)
+                return;
+
             CheckUpdate(false);
             UpdateDatabase();
             Register();

@@ -187,6 +187,18 @@ namespace DevExpress.XtraEditors
 			EditValueChanged?.Invoke(this, e);
 		}
 
+		/// <summary>Mono lays the text box over the whole editor, under the spin buttons; keep it left of them.</summary>
+		protected override void OnLayout(LayoutEventArgs e)
+		{
+			base.OnLayout(e);
+			Control text = null, buttons = null;
+			foreach (Control c in Controls)
+				if (c is TextBox) text = c; else buttons = c;
+			if (text == null || buttons == null || !buttons.Visible || text.Right <= buttons.Left) return;
+			text.Dock = DockStyle.None;
+			text.SetBounds(0, 0, Math.Max(0, buttons.Left), text.Height);
+		}
+
 		void ApplyProperties()
 		{
 			RepositoryItemSpinEdit p = Properties;
@@ -240,22 +252,61 @@ namespace DevExpress.XtraEditors
 	{
 		string toolTip;
 		bool empty;
-		public DateEdit() { Format = DateTimePickerFormat.Short; }
+
+		public DateEdit()
+		{
+			Format = DateTimePickerFormat.Short;
+			SetEmpty(true);
+			// Picking the day already held by Value raises no ValueChanged; Mono's drop-down calendar still tells it.
+			MonthCalendar calendar = typeof(DateTimePicker).GetField("month_calendar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(this) as MonthCalendar;
+			if (calendar != null) calendar.DateSelected += (s, e) => { if (empty) OnValueChanged(EventArgs.Empty); };
+		}
+
 		public RepositoryItemDateEdit Properties { get; } = new RepositoryItemDateEdit();
 		public string ToolTip { get { return toolTip; } set { toolTip = value; Tips.Set(this, value); } }
 		public event EventHandler EditValueChanged;
 
-		/// <summary>A DateTime, or null when the editor is empty.</summary>
+		void SetEmpty(bool value)
+		{
+			empty = value;
+			Invalidate();
+		}
+
+		/// <summary>An empty editor shows no text: the date the picker holds is painted over, left of the drop-down button.</summary>
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			if (!empty) return;
+			using (Brush back = new SolidBrush(Enabled ? BackColor : SystemColors.Control))
+				e.Graphics.FillRectangle(back, 2, 2, Math.Max(0, ClientSize.Width - SystemInformation.VerticalScrollBarWidth - 4), ClientSize.Height - 4);
+		}
+
+		/// <summary>A DateTime, or null when the editor is empty (as it is at first).</summary>
 		public object EditValue
 		{
 			get { return empty ? null : (object)Value; }
 			set
 			{
 				bool wasEmpty = empty;
-				empty = value == null || value is DBNull;
-				if (!empty) Value = Convert.ToDateTime(value);
-				else if (!wasEmpty) EditValueChanged?.Invoke(this, EventArgs.Empty);
+				if (value == null || value is DBNull)
+				{
+					SetEmpty(true);
+					if (!wasEmpty) EditValueChanged?.Invoke(this, EventArgs.Empty);
+				}
+				else
+				{
+					DateTime date = Convert.ToDateTime(value);
+					bool same = date == Value;
+					Value = date;
+					if (same && wasEmpty) OnValueChanged(EventArgs.Empty);
+				}
 			}
+		}
+
+		public override string Text
+		{
+			get { return empty ? "" : base.Text; }
+			set { base.Text = value; }
 		}
 
 		public DateTime DateTime
@@ -264,9 +315,17 @@ namespace DevExpress.XtraEditors
 			set { EditValue = value; }
 		}
 
+		/// <summary>Typing into an empty editor starts from the date the picker holds.</summary>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (empty && (char.IsDigit((char)e.KeyValue) || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)))
+				OnValueChanged(EventArgs.Empty);
+			base.OnKeyDown(e);
+		}
+
 		protected override void OnValueChanged(EventArgs e)
 		{
-			empty = false;
+			if (empty) SetEmpty(false);
 			base.OnValueChanged(e);
 			EditValueChanged?.Invoke(this, e);
 		}

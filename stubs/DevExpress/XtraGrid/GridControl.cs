@@ -121,7 +121,11 @@ namespace DevExpress.XtraGrid
 
 		protected override bool ProcessDataGridViewKey(KeyEventArgs e)
 		{
-			return EnterOnReadOnly(e.KeyData) || base.ProcessDataGridViewKey(e);
+			bool editing = IsCurrentCellInEditMode;
+			bool handled = EnterOnReadOnly(e.KeyData) || base.ProcessDataGridViewKey(e);
+			// Mono's Esc closes the editor without CellEndEdit.
+			if (editing && !IsCurrentCellInEditMode) View?.EditorClosed();
+			return handled;
 		}
 
 		private bool EnterOnReadOnly(Keys keyData)

@@ -72,7 +72,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		private IList list;
 		private PropertyDescriptorCollection properties;
 		private GridDataView hooked;
-		private int focusedRowHandle = GridControl.InvalidRowHandle;
+		private int focusedRowHandle = GridControl.InvalidRowHandle, errorRow = GridControl.InvalidRowHandle;
 		private GridColumn focusedColumn;
 		private string activeFilterString = "";
 		private object newRow, modifiedRow;
@@ -198,7 +198,24 @@ namespace DevExpress.XtraGrid.Views.Base
 		{
 			if (column == null) return;
 			columnErrors[column] = errorText;
+			errorRow = focusedRowHandle;
+			ShowColumnErrors(true);
 			if (Grid != null && focusedRowHandle >= 0 && focusedRowHandle < Grid.RowCount) Grid.InvalidateRow(focusedRowHandle);
+		}
+
+		private void ClearColumnErrors()
+		{
+			ShowColumnErrors(false);
+			columnErrors.Clear();
+		}
+
+		/// <summary>Mono's DataGridView paints only a cell's own ErrorText (it raises no CellErrorTextNeeded).</summary>
+		private void ShowColumnErrors(bool show)
+		{
+			GridDataView g = hooked;
+			if (g == null || errorRow < 0 || errorRow >= g.RowCount) return;
+			foreach (DataGridViewColumn dc in g.Columns)
+				if (columnErrors.ContainsKey((GridColumn)dc.Tag)) g[dc.Index, errorRow].ErrorText = show ? columnErrors[(GridColumn)dc.Tag] : "";
 		}
 
 		/// <summary>Adds an object of the list's item type at the end and focuses it.</summary>
@@ -344,15 +361,11 @@ namespace DevExpress.XtraGrid.Views.Base
 			};
 			g.CurrentCellChanged += Grid_CurrentCellChanged;
 			g.RowValidating += (s, e) => { if (!syncing && !CommitRow(true)) e.Cancel = true; };
+			// Leaving the grid validates the edited row; an invalid one keeps the focus.
+			g.Validating += (s, e) => { if (g.IsCurrentCellInEditMode) g.EndEdit(); if (!CommitRow()) e.Cancel = true; };
 			g.DataError += (s, e) => { e.ThrowException = false; e.Cancel = true; };
 			g.EditingControlShowing += Grid_EditingControlShowing;
-			g.CellEndEdit += (s, e) =>
-			{
-				if (ActiveEditor == null) return;
-				ActiveEditor.Dispose();
-				ActiveEditor = null;
-				HiddenEditor?.Invoke(this, EventArgs.Empty);
-			};
+			g.CellEndEdit += (s, e) => EditorClosed();
 			g.CellClick += (s, e) => { if (e.RowIndex == focusedRowHandle && e.ColumnIndex >= 0 && OptionsBehavior.Editable) ShowEditor(); };
 			g.ColumnWidthChanged += (s, e) => { if (!syncing && !OptionsView.ColumnAutoWidth) ((GridColumn)e.Column.Tag).width = e.Column.Width; GridControl.Footer.Invalidate(); };
 			g.Scroll += (s, e) => GridControl.Footer.Invalidate();
@@ -389,7 +402,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			}
 			int previous = focusedRowHandle;
 			focusedRowHandle = handle;
-			columnErrors.Clear();
+			ClearColumnErrors();
 			FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, handle));
 		}
 
@@ -412,6 +425,18 @@ namespace DevExpress.XtraGrid.Views.Base
 				DeleteRow(focusedRowHandle);
 				e.Handled = true;
 			}
+		}
+
+		internal void EditorClosed()
+		{
+			GridDataView g = Grid;
+			// Mono drops the keyboard focus with the editing control; the grid takes it back unless the
+			// focus went on to another control.
+			if (g.IsHandleCreated) g.BeginInvoke((Action)(() => { if (!g.Focused && !g.IsCurrentCellInEditMode && FocusedControl(g.FindForm()) == g) g.Focus(); }));
+			if (ActiveEditor == null) return;
+			ActiveEditor.Dispose();
+			ActiveEditor = null;
+			HiddenEditor?.Invoke(this, EventArgs.Empty);
 		}
 
 		// Typing on a cell of an editable view opens its editor with the typed character.
@@ -461,7 +486,7 @@ namespace DevExpress.XtraGrid.Views.Base
 				newRow = null;
 				(list as ICancelAddNew)?.EndNew(IndexOf(list, row));
 			}
-			columnErrors.Clear();
+			ClearColumnErrors();
 			if (Grid != null && handle >= 0 && handle < Grid.RowCount) Grid.InvalidateRow(handle);
 			RowUpdated?.Invoke(this, new RowObjectEventArgs(handle, row));
 			return true;
@@ -474,7 +499,7 @@ namespace DevExpress.XtraGrid.Views.Base
 				if (validate && !CommitRow()) return;
 				int previous = focusedRowHandle;
 				focusedRowHandle = handle;
-				columnErrors.Clear();
+				ClearColumnErrors();
 				SyncCurrentCell();
 				FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, handle));
 			}
@@ -531,8 +556,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		internal string DisplayText(int rowHandle, GridColumn column, object value)
 		{
-			string text = value == null ? "" : (column.DisplayFormat.FormatString ?? "").Contains("{0")
-				? string.Format(column.DisplayFormat.FormatString, value) : column.DisplayFormat.GetDisplayText(value);
+			string format = column.DisplayFormat.FormatString ?? "";
+			// Without a format a date shows as the short date of the current culture.
+			string text = value == null ? "" : format.Contains("{0") ? string.Format(format, value)
+				: value is DateTime && format.Length == 0 ? ((DateTime)value).ToString("d") : column.DisplayFormat.GetDisplayText(value);
 			CustomColumnDisplayTextEventArgs e = new CustomColumnDisplayTextEventArgs(rowHandle, column, value, text);
 			CustomColumnDisplayText?.Invoke(this, e);
 			return e.DisplayText;
@@ -546,6 +573,15 @@ namespace DevExpress.XtraGrid.Views.Base
 		private GridColumn Column(int columnIndex)
 		{
 			return Grid != null && columnIndex >= 0 && columnIndex < Grid.ColumnCount ? Grid.Columns[columnIndex].Tag as GridColumn : null;
+		}
+
+		/// <summary>The innermost active control of a form (the one that has or last had the focus).</summary>
+		private static Control FocusedControl(ContainerControl form)
+		{
+			Control control = form?.ActiveControl;
+			while (control is ContainerControl container && container.ActiveControl != null)
+				control = container.ActiveControl;
+			return control;
 		}
 
 		private static int IndexOf(IList items, object item)
