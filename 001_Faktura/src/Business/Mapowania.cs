@@ -23,6 +23,15 @@ namespace Faktura.Business
             {
                 Id(x => x.Id, m => m.Generator(Generators.Native));
             }
+
+            /// <summary>
+            /// Kwoty pieniężne: dwa miejsca po przecinku.
+            /// </summary>
+            protected static void Kwota(IPropertyMapper m)
+            {
+                m.Precision(19);
+                m.Scale(2);
+            }
         }
 
         private class FirmaMap : EncjaMap<Firma>
@@ -168,8 +177,8 @@ namespace Faktura.Business
                 Property(x => x.Pkwiu);
                 Property(x => x.Kod);
                 Property(x => x.Uwagi, m => m.Length(4000));
-                Property(x => x.CenaNetto);
-                Property(x => x.CenaBrutto);
+                Property(x => x.CenaNetto, Kwota);
+                Property(x => x.CenaBrutto, Kwota);
                 ManyToOne(x => x.StawkaVat, m => m.Column("StawkaVat"));
                 ManyToOne(x => x.JednostkaMiary, m => m.Column("JednostkaMiary"));
                 ManyToOne(x => x.GrupaTowarow, m => m.Column("GrupaTowarow"));
@@ -223,10 +232,10 @@ namespace Faktura.Business
                 ManyToOne(x => x.Odbiorca, m => { m.Column("Odbiorca"); m.Cascade(Cascade.Persist); });
                 ManyToOne(x => x.Waluta, m => m.Column("Waluta"));
                 ManyToOne(x => x.SposobPlatnosci, m => m.Column("SposobPlatnosci"));
-                Property(x => x.SumaNetto);
-                Property(x => x.SumaVat);
-                Property(x => x.SumaBrutto);
-                Property(x => x.Zaplacono);
+                Property(x => x.SumaNetto, Kwota);
+                Property(x => x.SumaVat, Kwota);
+                Property(x => x.SumaBrutto, Kwota);
+                Property(x => x.Zaplacono, Kwota);
                 Property(x => x.Zaplacony);
                 Property(x => x.DokumentWystawil);
                 Property(x => x.DokumentOdebral);
@@ -249,8 +258,8 @@ namespace Faktura.Business
                 Property(x => x.Pkwiu);
                 Property(x => x.Ilosc);
                 ManyToOne(x => x.JednostkaMiary, m => m.Column("JednostkaMiary"));
-                Property(x => x.CenaNetto);
-                Property(x => x.CenaBrutto);
+                Property(x => x.CenaNetto, Kwota);
+                Property(x => x.CenaBrutto, Kwota);
                 Property(x => x.Rabat);
                 ManyToOne(x => x.StawkaVat, m => m.Column("StawkaVat"));
                 ManyToOne(x => x.Firma, m => m.Column("Firma"));

@@ -1,6 +1,3 @@
-using System.Windows.Forms;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
 using Faktura.Business;
 using Faktura.Business.Entities;
 using Faktura.Core.Forms;
@@ -11,14 +8,12 @@ namespace Faktura.Dialogs
 	/// <summary>
 	/// Wybór kontrahenta bieżącej firmy ze słownika.
 	/// </summary>
-	public class frmSelectKontrahent : frmBaseEdit
+	public class frmSelectKontrahent : frmBaseSelect<Kontrahent>
 	{
-		private GridControl gridControl;
-		private GridView gridView;
-
-		public frmSelectKontrahent()
+		public frmSelectKontrahent() : base(600, 320)
 		{
-			InitializeComponent();
+			Text = "Wybierz kontrahenta";
+			gridView.OptionsView.ShowAutoFilterRow = true;
 			gridControl.DataSource = NHibernateSessionManager.GetCurrentSession().CreateCriteria<Kontrahent>()
 				.Add(Restrictions.Eq("Firma", Context.DefaultFirma)).List<Kontrahent>();
 			gridView.BestFitColumns();
@@ -27,82 +22,9 @@ namespace Faktura.Dialogs
 		/// <summary>
 		/// Kontrahent wybrany przyciskiem Wybierz lub dwukrotnym kliknięciem.
 		/// </summary>
-		public Kontrahent Kontrahent { get; private set; }
-
-		protected override void Accept()
+		public Kontrahent Kontrahent
 		{
-			base.Accept();
-			Kontrahent = gridView.GetRow(gridView.FocusedRowHandle) as Kontrahent;
-			// Bez wybranego wiersza okno zostaje otwarte.
-			if (Kontrahent != null)
-				DialogResult = DialogResult.OK;
-		}
-
-		private void gridView_RowCellClick(object sender, RowCellClickEventArgs e)
-		{
-			if (e.Button == MouseButtons.Left && e.RowHandle >= 0 && e.Clicks == 2)
-				Accept();
-		}
-
-		private void InitializeComponent()
-		{
-			this.gridControl = new GridControl();
-			this.gridView = new GridView();
-			((System.ComponentModel.ISupportInitialize)(this.mainPanel)).BeginInit();
-			this.mainPanel.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.gridView)).BeginInit();
-			this.SuspendLayout();
-			// 
-			// mainPanel
-			// 
-			this.mainPanel.Controls.Add(this.gridControl);
-			this.mainPanel.Size = new System.Drawing.Size(600, 320);
-			// 
-			// bottomPanel
-			// 
-			this.bottomPanel.Location = new System.Drawing.Point(2, 324);
-			this.bottomPanel.Size = new System.Drawing.Size(600, 30);
-			// 
-			// buttonAccept
-			// 
-			this.buttonAccept.DialogResult = DialogResult.None;
-			this.buttonAccept.Location = new System.Drawing.Point(441, 4);
-			this.buttonAccept.Text = "Wybierz";
-			// 
-			// buttonCancel
-			// 
-			this.buttonCancel.Location = new System.Drawing.Point(521, 4);
-			// 
-			// gridControl
-			// 
-			this.gridControl.Dock = DockStyle.Fill;
-			this.gridControl.MainView = this.gridView;
-			this.gridControl.Name = "gridControl";
-			this.gridControl.TabIndex = 0;
-			this.gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-			this.gridView});
-			// 
-			// gridView
-			// 
-			this.gridView.GridControl = this.gridControl;
-			this.gridView.Name = "gridView";
-			this.gridView.OptionsBehavior.Editable = false;
-			this.gridView.OptionsView.ShowAutoFilterRow = true;
-			this.gridView.OptionsView.ShowGroupPanel = false;
-			this.gridView.OptionsView.ShowIndicator = false;
-			this.gridView.RowCellClick += new RowCellClickEventHandler(this.gridView_RowCellClick);
-			// 
-			// frmSelectKontrahent
-			// 
-			this.ClientSize = new System.Drawing.Size(604, 356);
-			this.Name = "frmSelectKontrahent";
-			this.Text = "Wybierz kontrahenta";
-			((System.ComponentModel.ISupportInitialize)(this.mainPanel)).EndInit();
-			this.mainPanel.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.gridControl)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.gridView)).EndInit();
-			this.ResumeLayout(false);
+			get { return Wybrany; }
 		}
 	}
 }

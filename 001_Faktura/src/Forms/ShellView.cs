@@ -209,6 +209,11 @@ namespace Faktura.Forms
 
             using (var frm = new OBRODOR.Protection.Forms.frmRejestracja())
                 frm.ShowDialog(this);
+
+            // Zamknięcie programu po pobraniu aktualizacji w trakcie okna rejestracji: pod Mono Application.Exit
+            // kończy wtedy tylko pętlę tego okna, więc pętla okna głównego dostaje zakończenie tutaj.
+            if (UpdateRequired)
+                Application.Exit();
         }
 
         /// <summary>

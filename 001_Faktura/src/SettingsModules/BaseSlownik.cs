@@ -53,7 +53,7 @@ namespace Faktura.SettingsModules
 
 		#region ISettingsModule Members
 
-		public void LoadSettings()
+		public virtual void LoadSettings()
 		{
 			lista = NHibernateSessionManager.GetCurrentSession().CreateCriteria<T>().List<T>();
 			gridControl.DataSource = lista;
@@ -85,6 +85,33 @@ namespace Faktura.SettingsModules
 			typeof(T).GetProperty("Nazwa").SetValue(obiekt, txtNazwa.Text.Trim());
 		}
 
+		/// <summary>
+		/// Czyści edytor, gdy żaden wiersz nie ma fokusu (tu: zostawia go bez zmian).
+		/// </summary>
+		protected virtual void Wyczysc()
+		{
+		}
+
+		/// <summary>
+		/// Sprawdza wartości edytora przed zapisem obiektu (null: nowego); false zostawia obiekt bez zmian.
+		/// </summary>
+		protected virtual bool Sprawdz(T obiekt)
+		{
+			return ValidateChildren();
+		}
+
+		/// <summary>
+		/// Czy obiekt może być usunięty; jeśli nie, mówi dlaczego.
+		/// </summary>
+		protected virtual bool MoznaUsunac(T obiekt)
+		{
+			if (!Uzywany(obiekt))
+				return true;
+			XtraMessageBox.Show(obiekt + " jest używany i nie może być usunięty.", "Faktura 365",
+				MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			return false;
+		}
+
 		private T Current
 		{
 			get { return gridView.GetRow(gridView.FocusedRowHandle) as T; }
@@ -107,7 +134,7 @@ namespace Faktura.SettingsModules
 
 		private void btnDodaj_Click(object sender, EventArgs e)
 		{
-			if (!ValidateChildren())
+			if (!Sprawdz(null))
 				return;
 			T obiekt = new T();
 			Przepisz(obiekt);
@@ -120,7 +147,7 @@ namespace Faktura.SettingsModules
 		private void btnZmien_Click(object sender, EventArgs e)
 		{
 			T obiekt = Current;
-			if (obiekt == null || !ValidateChildren())
+			if (obiekt == null || !Sprawdz(obiekt))
 				return;
 			Przepisz(obiekt);
 			NHibernateSessionManager.InTransaction(s => s.SaveOrUpdate(obiekt));
@@ -130,14 +157,8 @@ namespace Faktura.SettingsModules
 		private void btnUsun_Click(object sender, EventArgs e)
 		{
 			T obiekt = Current;
-			if (obiekt == null)
+			if (obiekt == null || !MoznaUsunac(obiekt))
 				return;
-			if (Uzywany(obiekt))
-			{
-				XtraMessageBox.Show(obiekt + " jest używany i nie może być usunięty.", "Faktura 365",
-					MessageBoxButtons.OK, MessageBoxIcon.Warning);
-				return;
-			}
 			NHibernateSessionManager.InTransaction(s => s.Delete(obiekt));
 			lista.Remove(obiekt);
 			gridView.RefreshData();
@@ -147,6 +168,8 @@ namespace Faktura.SettingsModules
 		{
 			if (Current != null)
 				Pokaz(Current);
+			else
+				Wyczysc();
 		}
 
 		private void InitializeComponent()

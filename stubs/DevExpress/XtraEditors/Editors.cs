@@ -194,9 +194,9 @@ namespace DevExpress.XtraEditors
 			Control text = null, buttons = null;
 			foreach (Control c in Controls)
 				if (c is TextBox) text = c; else buttons = c;
-			if (text == null || buttons == null || !buttons.Visible || text.Right <= buttons.Left) return;
+			if (text == null || buttons == null) return;
 			text.Dock = DockStyle.None;
-			text.SetBounds(0, 0, Math.Max(0, buttons.Left), text.Height);
+			text.SetBounds(0, 0, buttons.Visible ? Math.Max(0, buttons.Left) : ClientSize.Width, text.Height);
 		}
 
 		void ApplyProperties()
@@ -259,7 +259,10 @@ namespace DevExpress.XtraEditors
 			SetEmpty(true);
 			// Picking the day already held by Value raises no ValueChanged; Mono's drop-down calendar still tells it.
 			MonthCalendar calendar = typeof(DateTimePicker).GetField("month_calendar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(this) as MonthCalendar;
-			if (calendar != null) calendar.DateSelected += (s, e) => { if (empty) OnValueChanged(EventArgs.Empty); };
+			if (calendar == null) return;
+			calendar.DateSelected += (s, e) => { if (empty) OnValueChanged(EventArgs.Empty); };
+			// libgdiplus 6.1 draws no day numbers in the calendar at the default 8.25 pt; 8 pt shows them.
+			calendar.Font = new Font(calendar.Font.FontFamily, 8f);
 		}
 
 		public RepositoryItemDateEdit Properties { get; } = new RepositoryItemDateEdit();
