@@ -210,10 +210,13 @@ namespace Faktura.Forms
             using (var frm = new OBRODOR.Protection.Forms.frmRejestracja())
                 frm.ShowDialog(this);
 
-            // Zamknięcie programu po pobraniu aktualizacji w trakcie okna rejestracji: pod Mono Application.Exit
-            // kończy wtedy tylko pętlę tego okna, więc pętla okna głównego dostaje zakończenie tutaj.
+            // Aktualizacja przyjęta w trakcie okna rejestracji: pod Mono Application.Exit kończy wtedy tylko pętlę
+            // tego okna, a pętla zamkniętego już okna głównego nie dostaje zakończenia; instalator startuje tutaj.
             if (UpdateRequired)
-                Application.Exit();
+            {
+                StartUpdate();
+                Environment.Exit(0);
+            }
         }
 
         /// <summary>

@@ -252,17 +252,23 @@ namespace DevExpress.XtraEditors
 	{
 		string toolTip;
 		bool empty;
+		readonly MonthCalendar calendar;
 
 		public DateEdit()
 		{
 			Format = DateTimePickerFormat.Short;
 			SetEmpty(true);
 			// Picking the day already held by Value raises no ValueChanged; Mono's drop-down calendar still tells it.
-			MonthCalendar calendar = typeof(DateTimePicker).GetField("month_calendar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(this) as MonthCalendar;
-			if (calendar == null) return;
-			calendar.DateSelected += (s, e) => { if (empty) OnValueChanged(EventArgs.Empty); };
-			// libgdiplus 6.1 draws no day numbers in the calendar at the default 8.25 pt; 8 pt shows them.
-			calendar.Font = new Font(calendar.Font.FontFamily, 8f);
+			calendar = typeof(DateTimePicker).GetField("month_calendar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(this) as MonthCalendar;
+			if (calendar != null) calendar.DateSelected += (s, e) => { if (empty) OnValueChanged(EventArgs.Empty); };
+			OnFontChanged(EventArgs.Empty);
+		}
+
+		/// <summary>libgdiplus 6.1 draws no day numbers in the calendar at 8.25 pt (the usual size); 8 pt shows them.</summary>
+		protected override void OnFontChanged(EventArgs e)
+		{
+			base.OnFontChanged(e);
+			if (calendar != null && calendar.Font.Size == 8.25f) calendar.Font = new Font(calendar.Font.FontFamily, 8f, calendar.Font.Style);
 		}
 
 		public RepositoryItemDateEdit Properties { get; } = new RepositoryItemDateEdit();
