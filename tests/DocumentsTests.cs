@@ -11,6 +11,7 @@ using Faktura.Business;
 using Faktura.Business.Entities;
 using Faktura.Business.Helpers;
 using Faktura.Core.Workers;
+using Faktura.Dialogs;
 using Faktura.Filters;
 using Faktura.Helpers;
 using Faktura.Modules;
@@ -36,6 +37,35 @@ namespace Tests
 			Assert.Equal(110.70m, TowarWorker.WyliczCeneBrutto(90m, 23));
 			Assert.Equal(90.00m, TowarWorker.WyliczCeneNetto(110.70m, 23));
 			Assert.Equal(12.5m, TowarWorker.WyliczRabat(80m, 70m));
+		}
+
+		[Fact]
+		public void GrossPriceAndLineTotalsFollowAChangedVatRate()
+		{
+			var vat23 = new StawkaVat { Nazwa = "23%", Wartosc = 23 };
+			var vat8 = new StawkaVat { Nazwa = "8%", Wartosc = 8 };
+			var linia = new TowarDokumentu();
+			decimal brutto = 0;
+			using (var frm = new frmEditTowarDokumentu(linia, null))
+			{
+				frm.StawkiVat = new List<StawkaVat> { vat23, vat8 };
+				frm.JednostkiMiary = new List<JednostkaMiary>();
+				Ui.OnForm(frm.Text, f =>
+				{
+					Ui.Find<TextEdit>(f, "txtNazwa").Text = "Usługa";
+					Ui.Find<CheckEdit>(f, "ceZapisz").Checked = false;
+					Ui.Find<SpinEdit>(f, "seIlosc").Value = 2;
+					Ui.Find<SpinEdit>(f, "seCenaNetto").Value = 99.99m;
+					Ui.Find<LookUpEdit>(f, "lueStawkaVat").EditValue = vat8;
+					brutto = Ui.Find<SpinEdit>(f, "seCenaBrutto").Value;
+					Ui.Click(f, "buttonAccept");
+				});
+				frm.ShowDialog();
+			}
+			Assert.Equal(107.99m, brutto);
+			Assert.Equal(107.99m, linia.CenaBrutto);
+			NettoVatBrutto suma = DokumentWorker.GetNettoVatBrutto(new List<TowarDokumentu> { linia });
+			Assert.Equal(new[] { 199.98m, 16.00m, 215.98m }, new[] { suma.Netto, suma.Vat, suma.Brutto });
 		}
 
 		[Fact]
@@ -95,6 +125,9 @@ namespace Tests
 				filter.SetFilter("ceDataWystawienia", "CheckState", System.Windows.Forms.CheckState.Checked);
 				Assert.Equal(1, view.RowCount);
 				Assert.Same(lista[0], view.GetRow(0));
+				// An emptied end date leaves no day in range, and the filter still applies.
+				filter.SetFilter("deDataWystawieniaDo", "EditValue", null);
+				Assert.Equal(0, view.RowCount);
 				filter.SetFilter("ceDataWystawienia", "CheckState", System.Windows.Forms.CheckState.Unchecked);
 
 				filter.SetFilter("ceKwota", "Checked", true);

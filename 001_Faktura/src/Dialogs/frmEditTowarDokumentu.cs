@@ -255,8 +255,9 @@ namespace Faktura.Dialogs
         private void lueStawkaVat_EditValueChanged(object sender, EventArgs e)
         {
             // The rate can become null when the list changes, so the calculation is skipped then.
+            // Otherwise the gross price follows the net price at the new rate, as the net handler writes it.
             if (lueStawkaVat.EditValue != null)
-                Calculate();
+                seCenaNetto_ValueChanged(sender, e);
         }
 
         private void seIlosc_EditValueChanged(object sender, EventArgs e)

@@ -97,7 +97,7 @@ namespace Faktura.Filters
                 // Compares against the start of the next day, so documents with a time of day on
                 // the end date stay in range.
                 BinaryOperator endCustomRangeFilter =
-                    new BinaryOperator("DataSprzedazy", ((System.DateTime)deDataSprzedazyDo.EditValue).Date.AddDays(1), BinaryOperatorType.Less);
+                    new BinaryOperator("DataSprzedazy", deDataSprzedazyDo.DateTime.Date.AddDays(1), BinaryOperatorType.Less);
 
                 GroupOperator @operator = new GroupOperator(GroupOperatorType.And, startCustomRangeFilter, endCustomRangeFilter);
 
@@ -110,7 +110,7 @@ namespace Faktura.Filters
                 new BinaryOperator("DataWystawienia", deDataWystawieniaOd.EditValue, BinaryOperatorType.GreaterOrEqual);
 
                 BinaryOperator endCustomRangeFilter =
-                    new BinaryOperator("DataWystawienia", ((System.DateTime)deDataWystawieniaDo.EditValue).Date.AddDays(1), BinaryOperatorType.Less);
+                    new BinaryOperator("DataWystawienia", deDataWystawieniaDo.DateTime.Date.AddDays(1), BinaryOperatorType.Less);
 
                 GroupOperator @operator = new GroupOperator(GroupOperatorType.And, startCustomRangeFilter, endCustomRangeFilter);
 
