@@ -1,5 +1,7 @@
 using System.ComponentModel;
+using System.Data.SqlClient;
 using System.Security.Cryptography;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Faktura.Database;
 using Faktura.Core.Settings;
@@ -59,6 +61,7 @@ namespace Faktura.SettingsModules
             this.msSqlControl.Size = new System.Drawing.Size(458, 213);
             this.msSqlControl.TabIndex = 0;
             this.msSqlControl.Username = "";
+            this.msSqlControl.CreateDatabaseClick += new System.EventHandler(this.msSqlControl_CreateDatabaseClick);
             // 
             // BazaDanychMsSql
             // 
@@ -70,6 +73,30 @@ namespace Faktura.SettingsModules
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);
             this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Creates the database named on the page on the same server, through its master catalog. The tables are made
+        /// by NHibernateSessionManager on the next connection.
+        /// </summary>
+        private void msSqlControl_CreateDatabaseClick(object sender, System.EventArgs e)
+        {
+            var builder = new SqlConnectionStringBuilder(msSqlControl.Connection.ConnectionString) { InitialCatalog = "master" };
+            try
+            {
+                using (var connection = new SqlConnection(builder.ToString()))
+                using (var command = connection.CreateCommand())
+                {
+                    connection.Open();
+                    command.CommandText = "CREATE DATABASE [" + msSqlControl.Database.Replace("]", "]]") + "]";
+                    command.ExecuteNonQuery();
+                }
+            }
+            catch (SqlException ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Szczegóły błędu", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            msSqlControl.TestConnection();
         }
 
         #region ISettingsModule Members
