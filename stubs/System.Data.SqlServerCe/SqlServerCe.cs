@@ -1,7 +1,7 @@
 // Stand-in for Microsoft SQL Server Compact's ADO.NET provider (System.Data.SqlServerCe), which
 // runs only on Windows. It holds only the members the program calls: the connection string
-// builder, a connection whose Open checks that the database file can be opened (it cannot read
-// or query it), and the provider's exception.
+// builder, a connection whose Open fails with the provider's exception (the engine does not run
+// here), and that exception.
 using System.Data;
 using System.Data.Common;
 using System.IO;
@@ -38,12 +38,6 @@ namespace System.Data.SqlServerCe
 
     public sealed class SqlCeConnection : DbConnection
     {
-        private ConnectionState state = ConnectionState.Closed;
-
-        public SqlCeConnection()
-        {
-        }
-
         public SqlCeConnection(string connectionString)
         {
             ConnectionString = connectionString;
@@ -68,37 +62,23 @@ namespace System.Data.SqlServerCe
 
         public override ConnectionState State
         {
-            get { return state; }
+            get { return ConnectionState.Closed; }
         }
 
         /// <summary>
-        /// Opens the database file for reading; a missing or unreadable file gives SqlCeException.
+        /// A missing file gives SqlCeException as the engine words it; an existing file gives SqlCeException too,
+        /// since the engine does not run here.
         /// </summary>
         public override void Open()
         {
             string path = DataSource;
             if (string.IsNullOrEmpty(path) || !File.Exists(path))
                 throw new SqlCeException("The database file cannot be found. Check the path to the database. [ Data Source = " + path + " ]");
-            try
-            {
-                using (File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read))
-                {
-                }
-            }
-            catch (IOException ex)
-            {
-                throw new SqlCeException("The database file cannot be opened: " + ex.Message + " [ Data Source = " + path + " ]");
-            }
-            catch (UnauthorizedAccessException ex)
-            {
-                throw new SqlCeException("The database file cannot be opened: " + ex.Message + " [ Data Source = " + path + " ]");
-            }
-            state = ConnectionState.Open;
+            throw new SqlCeException("SQL Server Compact is not available on this system. [ Data Source = " + path + " ]");
         }
 
         public override void Close()
         {
-            state = ConnectionState.Closed;
         }
 
         public override void ChangeDatabase(string databaseName)

@@ -102,7 +102,15 @@ namespace WebServer
         {
             response.ContentType = typ;
             response.ContentLength64 = tresc.Length;
-            response.OutputStream.Write(tresc, 0, tresc.Length);
+            try
+            {
+                response.OutputStream.Write(tresc, 0, tresc.Length);
+            }
+            catch (Exception ex) when (ex is IOException || ex is HttpListenerException)
+            {
+                // The client went away mid-answer (a cancelled download): only this request ends.
+                response.Abort();
+            }
         }
     }
 }
