@@ -220,9 +220,9 @@ namespace Tests
 
 				Ui.OnForm("Wybierz nabywcę", f => Ui.Click(f, "buttonAccept"));
 				// Buttons act only on the shown tab, as for a user.
-				Ui.Find<XtraTabControl>(frm, "tabControl").SelectedTabPageIndex = 2;
+				Ui.Find<TabControl>(frm, "tabControl").SelectedIndex = 2;
 				Ui.Click(frm, "btnWybierzNabywce");
-				Ui.Find<XtraTabControl>(frm, "tabControl").SelectedTabPageIndex = 1;
+				Ui.Find<TabControl>(frm, "tabControl").SelectedIndex = 1;
 				Ui.OnForm("Dodaj towar / usługę", f =>
 				{
 					Ui.OnForm("Wybierz towar / usługę", t => Ui.Click(t, "buttonAccept"));

@@ -2,7 +2,7 @@
 // kept and otherwise ignored (the stand-in has one look, the skin "Standard").
 namespace DevExpress.LookAndFeel
 {
-	public enum LookAndFeelStyle { Flat, Skin }
+	public enum LookAndFeelStyle { Skin }
 
 	public class UserLookAndFeel
 	{

@@ -3,7 +3,7 @@
 namespace DevExpress.Utils
 {
 	/// <summary>GridOptionsBehavior.EditorShowMode (Waluty); kept as a designer setting.</summary>
-	public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
+	public enum EditorShowMode { Default, Click }
 }
 
 namespace DevExpress.XtraEditors.Controls

@@ -6,7 +6,7 @@ namespace DevExpress.Utils
 {
 	public enum DefaultBoolean { True, False, Default }
 	public enum HorzAlignment { Default, Near, Center, Far }
-	public enum FormatType { None, Numeric, DateTime, Custom }
+	public enum FormatType { None, Numeric }
 
 	public class FormatInfo
 	{
@@ -28,8 +28,6 @@ namespace DevExpress.Utils
 		public bool UseForeColor { get; set; }
 		public bool UseFont { get; set; }
 		public bool UseTextOptions { get; set; }
-		public bool UseBorderColor { get; set; }
-		public bool UseImage { get; set; }
 	}
 
 	public class TextOptions

@@ -64,9 +64,6 @@ namespace DevExpress.XtraBars
 
 		public event ItemClickEventHandler ItemClick;
 
-		/// <summary>Clicks the item: its own ItemClick, then the ribbon's.</summary>
-		public void PerformClick() { Click(null); }
-
 		internal virtual void Click(BarItemLink link)
 		{
 			ItemClickEventArgs e = new ItemClickEventArgs(this, link);
@@ -175,7 +172,6 @@ namespace DevExpress.XtraBars
 	/// <summary>The ribbon's context menu; nothing in the program shows it.</summary>
 	public class PopupMenu : Component, ISupportInitialize
 	{
-		public PopupMenu() { }
 		public PopupMenu(IContainer container) { container?.Add(this); }
 		public RibbonControl Ribbon { get; set; }
 		public string Name { get; set; }
@@ -186,7 +182,8 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Docking
 {
-	public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
+	/// <summary>Towary imports the namespace only.</summary>
+	public enum DockingStyle { }
 }
 
 namespace DevExpress.XtraBars.Helpers
@@ -224,7 +221,6 @@ namespace DevExpress.XtraBars.Ribbon
 	public class RibbonPageGroup : RibbonPart
 	{
 		public RibbonPageGroup() { }
-		public RibbonPageGroup(string text) { Text = text; }
 		public bool ShowCaptionButton { get; set; } = true;
 		public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
 	}
@@ -232,7 +228,6 @@ namespace DevExpress.XtraBars.Ribbon
 	public class RibbonPage : RibbonPart
 	{
 		public RibbonPage() { }
-		public RibbonPage(string text) { Text = text; }
 		public NotifyingCollection<RibbonPageGroup> Groups { get; } = new NotifyingCollection<RibbonPageGroup>();
 		internal RibbonControl Ribbon;
 		/// <summary>The position among the ribbon's shown pages.</summary>
@@ -242,8 +237,6 @@ namespace DevExpress.XtraBars.Ribbon
 	public class RibbonPageCategory : RibbonPart
 	{
 		public RibbonPageCategory() { }
-		public RibbonPageCategory(string text, Color color) { Text = text; Color = color; }
-		public Color Color { get; set; }
 		public NotifyingCollection<RibbonPage> Pages { get; } = new NotifyingCollection<RibbonPage>();
 	}
 
@@ -302,7 +295,6 @@ namespace DevExpress.XtraBars.Ribbon
 		}
 
 		public event ItemClickEventHandler ItemClick;
-		public event EventHandler SelectedPageChanged;
 
 		internal void RaiseItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
 
@@ -319,7 +311,6 @@ namespace DevExpress.XtraBars.Ribbon
 				if (selectedPage == value) return;
 				selectedPage = value;
 				Rebuild();
-				SelectedPageChanged?.Invoke(this, EventArgs.Empty);
 			}
 		}
 
@@ -430,7 +421,6 @@ namespace DevExpress.XtraBars.Ribbon
 	public class RibbonStatusBar : StatusStrip
 	{
 		public RibbonControl Ribbon { get; set; }
-		public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
 	}
 
 	public class RibbonForm : XtraForm

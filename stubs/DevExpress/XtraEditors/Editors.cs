@@ -6,17 +6,15 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
-using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-	public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+	public enum LabelAutoSizeMode { Default, Horizontal, Vertical }
 
 	internal static class Tips
 	{
@@ -24,21 +22,14 @@ namespace DevExpress.XtraEditors
 		public static void Set(Control c, string text) { tip.SetToolTip(c, text); }
 	}
 
-	public class XtraForm : Form
-	{
-		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-	}
+	public class XtraForm : Form { }
 
-	public class XtraUserControl : UserControl
-	{
-		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-	}
+	public class XtraUserControl : UserControl { }
 
 	public class PanelControl : Panel, ISupportInitialize
 	{
 		BorderStyles borderStyle;
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
-		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 		public new BorderStyles BorderStyle
 		{
 			get { return borderStyle; }
@@ -51,9 +42,6 @@ namespace DevExpress.XtraEditors
 
 	public class GroupControl : GroupBox, ISupportInitialize
 	{
-		public AppearanceObject Appearance { get; } = new AppearanceObject();
-		public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 		public void BeginInit() { }
 		public void EndInit() { }
 	}
@@ -74,7 +62,6 @@ namespace DevExpress.XtraEditors
 	{
 		string toolTip;
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
-		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 		public string ToolTip { get { return toolTip; } set { toolTip = value; Tips.Set(this, value); } }
 	}
 
@@ -109,8 +96,6 @@ namespace DevExpress.XtraEditors
 
 		public RepositoryItemTextEdit Properties { get { return properties; } }
 
-		public event EventHandler EditValueChanged;
-
 		[Bindable(true)]
 		public object EditValue
 		{
@@ -120,19 +105,13 @@ namespace DevExpress.XtraEditors
 				setting = true;
 				try { Text = properties.DisplayFormat.GetDisplayText(value); }
 				finally { setting = false; }
-				if (!Equals(editValue, value)) { editValue = value; OnEditValueChanged(EventArgs.Empty); }
+				if (!Equals(editValue, value)) editValue = value;
 			}
 		}
 
-		protected virtual void OnEditValueChanged(EventArgs e) { EditValueChanged?.Invoke(this, e); }
-
 		protected override void OnTextChanged(EventArgs e)
 		{
-			if (!setting && !Equals(editValue as string, Text))
-			{
-				editValue = Text;
-				OnEditValueChanged(EventArgs.Empty);
-			}
+			if (!setting && !Equals(editValue as string, Text)) editValue = Text;
 			base.OnTextChanged(e);
 		}
 
@@ -346,22 +325,15 @@ namespace DevExpress.XtraEditors
 		public CheckEdit() { Properties.Changed += () => Text = Properties.Caption; }
 		public RepositoryItemCheckEdit Properties { get; } = new RepositoryItemCheckEdit();
 		public string ToolTip { get { return toolTip; } set { toolTip = value; Tips.Set(this, value); } }
-		public event EventHandler EditValueChanged;
 		public object EditValue
 		{
 			get { return Checked; }
 			set { Checked = value is bool && (bool)value; }
 		}
-		protected override void OnCheckedChanged(EventArgs e)
-		{
-			base.OnCheckedChanged(e);
-			EditValueChanged?.Invoke(this, e);
-		}
 	}
 
 	public class ComboBoxEdit : ComboBox
 	{
-		string toolTip;
 		object editValue;
 		bool updating;
 
@@ -376,8 +348,6 @@ namespace DevExpress.XtraEditors
 		}
 
 		public RepositoryItemComboBox Properties { get; }
-		public string ToolTip { get { return toolTip; } set { toolTip = value; Tips.Set(this, value); } }
-		public event EventHandler EditValueChanged;
 
 		/// <summary>The chosen item, or the typed text; it stays as set even when it is not in the list.</summary>
 		public object EditValue
@@ -407,7 +377,6 @@ namespace DevExpress.XtraEditors
 		{
 			if (Equals(value, editValue)) return;
 			editValue = value;
-			EditValueChanged?.Invoke(this, EventArgs.Empty);
 		}
 
 		protected override void OnSelectedIndexChanged(EventArgs e)
@@ -423,7 +392,7 @@ namespace DevExpress.XtraEditors
 		}
 	}
 
-	/// <summary>A drop-down list over Properties.DataSource; EditValue is the chosen row, or its ValueMember.</summary>
+	/// <summary>A drop-down list over Properties.DataSource; EditValue is the chosen row.</summary>
 	public class LookUpEdit : ComboBox
 	{
 		sealed class Entry
@@ -501,33 +470,13 @@ namespace DevExpress.XtraEditors
 	public class PictureEdit : PictureBox
 	{
 		string toolTip;
-		object editValue;
 		public PictureEdit() { Properties.Changed += () => SizeMode = Properties.SizeMode == PictureSizeMode.Stretch ? PictureBoxSizeMode.StretchImage : Properties.SizeMode == PictureSizeMode.Clip ? PictureBoxSizeMode.Normal : PictureBoxSizeMode.Zoom; }
 		public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
 		public string ToolTip { get { return toolTip; } set { toolTip = value; Tips.Set(this, value); } }
-		public event EventHandler EditValueChanged;
-
-		/// <summary>An Image, or the bytes of one.</summary>
-		public object EditValue
-		{
-			get { return editValue ?? Image; }
-			set
-			{
-				editValue = value;
-				byte[] bytes = value as byte[];
-				Image = bytes != null && bytes.Length > 0 ? Image.FromStream(new MemoryStream(bytes)) : value as Image;
-				EditValueChanged?.Invoke(this, EventArgs.Empty);
-			}
-		}
 	}
 
 	public static class XtraMessageBox
 	{
-		public static DialogResult Show(string text) { return MessageBox.Show(text); }
-		public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
-		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
 		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
-		public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(text, caption, buttons, icon, defaultButton); }
-		public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
 	}
 }

@@ -16,12 +16,11 @@ namespace DevExpress.XtraEditors.Controls
 	public enum ButtonPredefines { Combo }
 	public enum BorderStyles { Default, NoBorder, Simple }
 	public enum TextEditStyles { Standard, DisableTextEditor }
-	public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze }
+	public enum PictureSizeMode { Clip, Stretch, Squeeze }
 
 	public class EditorButton
 	{
-		public EditorButton(ButtonPredefines kind) { Kind = kind; }
-		public ButtonPredefines Kind { get; set; }
+		public EditorButton(ButtonPredefines kind) { }
 	}
 
 	public class EditorButtonCollection : List<EditorButton>
@@ -31,10 +30,7 @@ namespace DevExpress.XtraEditors.Controls
 
 	public class LookUpColumnInfo
 	{
-		public LookUpColumnInfo(string fieldName, int width, string caption) { FieldName = fieldName; Width = width; Caption = caption; }
-		public string FieldName { get; set; }
-		public string Caption { get; set; }
-		public int Width { get; set; }
+		public LookUpColumnInfo(string fieldName, int width, string caption) { }
 	}
 
 	public class LookUpColumnInfoCollection : List<LookUpColumnInfo>
@@ -43,16 +39,13 @@ namespace DevExpress.XtraEditors.Controls
 	}
 
 	/// <summary>The items of a ComboBoxEdit: the combo's own item list.</summary>
-	public class ComboBoxItemCollection : IEnumerable
+	public class ComboBoxItemCollection
 	{
 		readonly ComboBox owner;
 		internal ComboBoxItemCollection(ComboBox owner) { this.owner = owner; }
-		public int Count { get { return owner.Items.Count; } }
-		public object this[int index] { get { return owner.Items[index]; } }
 		public int Add(object item) { return owner.Items.Add(item); }
 		public void AddRange(object[] items) { owner.Items.AddRange(items); }
 		public void Clear() { owner.Items.Clear(); }
-		public IEnumerator GetEnumerator() { return owner.Items.GetEnumerator(); }
 	}
 }
 
@@ -67,11 +60,10 @@ namespace DevExpress.XtraEditors.Mask
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-	public enum ValidationMode { Auto, Manual }
+	public enum ValidationMode { Auto }
 
 	public class DXValidationProvider : Component, ISupportInitialize
 	{
-		public DXValidationProvider() { }
 		public DXValidationProvider(IContainer container) { container?.Add(this); }
 		public ValidationMode ValidationMode { get; set; }
 		public void BeginInit() { }
@@ -82,10 +74,8 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 	public class DXErrorProvider : Component, ISupportInitialize
 	{
 		readonly ErrorProvider provider = new ErrorProvider();
-		public DXErrorProvider() { }
 		public DXErrorProvider(IContainer container) { container?.Add(this); }
 		public ContainerControl ContainerControl { get { return provider.ContainerControl; } set { provider.ContainerControl = value; } }
-		public void SetError(Control control, string text) { provider.SetError(control, text); }
 		public void BeginInit() { }
 		public void EndInit() { }
 		protected override void Dispose(bool disposing) { if (disposing) provider.Dispose(); base.Dispose(disposing); }
@@ -166,14 +156,12 @@ namespace DevExpress.XtraEditors.Repository
 	public class RepositoryItemLookUpEdit : RepositoryItemTextEdit
 	{
 		object dataSource;
-		string displayMember = "", valueMember = "";
+		string displayMember = "";
 
 		public object DataSource { get { return dataSource; } set { Set(ref dataSource, value); } }
 		public string DisplayMember { get { return displayMember; } set { Set(ref displayMember, value ?? ""); } }
-		public string ValueMember { get { return valueMember; } set { Set(ref valueMember, value ?? ""); } }
 		public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
 		public bool ShowHeader { get; set; } = true;
-		public bool ShowFooter { get; set; } = true;
 
 		internal IEnumerable Rows()
 		{
@@ -188,7 +176,7 @@ namespace DevExpress.XtraEditors.Repository
 			return pd == null ? null : pd.GetValue(row);
 		}
 
-		internal object GetValue(object row) { return Member(row, valueMember); }
+		internal object GetValue(object row) { return row; }
 
 		internal string GetDisplayText(object row) { return Convert.ToString(Member(row, displayMember)); }
 

@@ -58,11 +58,6 @@ namespace DevExpress.XtraGrid
 
 		public ViewRepositoryCollection ViewCollection { get; }
 
-		public void RefreshDataSource()
-		{
-			mainView?.RefreshData();
-		}
-
 		public void BeginInit()
 		{
 		}

@@ -20,27 +20,18 @@ namespace DevExpress.XtraSplashScreen
 	{
 		static Form shown;
 
-		public static void ShowForm(Type type) { ShowForm(null, type, false, false); }
-
-		public static void ShowForm(Form parentForm, Type type, bool useFadeIn, bool useFadeOut)
+		public static void ShowForm(Type type)
 		{
 			CloseForm();
 			shown = (Form)Activator.CreateInstance(type);
-			if (parentForm != null) shown.StartPosition = FormStartPosition.CenterParent;
-			shown.Show(parentForm);
+			shown.Show(null);
 			shown.Refresh();
 			Application.DoEvents();
 		}
 
-		public static void CloseForm() { CloseForm(false); }
-
-		public static void CloseForm(bool throwExceptionIfAlreadyClosed)
+		public static void CloseForm()
 		{
-			if (shown == null)
-			{
-				if (throwExceptionIfAlreadyClosed) throw new InvalidOperationException("Splash form is not shown.");
-				return;
-			}
+			if (shown == null) return;
 			shown.Close();
 			shown.Dispose();
 			shown = null;

@@ -21,16 +21,12 @@ namespace DevExpress.XtraTab
 		}
 	}
 
-	public class XtraTabPageCollection : IEnumerable<XtraTabPage>
+	public class XtraTabPageCollection
 	{
 		readonly XtraTabControl owner;
 		internal readonly List<XtraTabPage> All = new List<XtraTabPage>();
 		internal XtraTabPageCollection(XtraTabControl owner) { this.owner = owner; }
-		public int Count { get { return All.Count; } }
-		public XtraTabPage this[int index] { get { return All[index]; } }
 		public void AddRange(XtraTabPage[] pages) { foreach (XtraTabPage p in pages) { p.Attach(owner); All.Add(p); } owner.ShowPages(); }
-		public IEnumerator<XtraTabPage> GetEnumerator() { return All.GetEnumerator(); }
-		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return All.GetEnumerator(); }
 	}
 
 	public class XtraTabControl : TabControl, ISupportInitialize
@@ -47,12 +43,6 @@ namespace DevExpress.XtraTab
 		{
 			get { return SelectedTab as XtraTabPage; }
 			set { wanted = value; if (value != null && base.TabPages.Contains(value)) SelectedTab = value; }
-		}
-
-		public int SelectedTabPageIndex
-		{
-			get { return TabPages.All.IndexOf(SelectedTabPage); }
-			set { SelectedTabPage = TabPages[value]; }
 		}
 
 		internal void ShowPages()

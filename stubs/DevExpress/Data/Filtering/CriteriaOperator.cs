@@ -6,9 +6,9 @@ using System.Linq;
 
 namespace DevExpress.Data.Filtering
 {
-	public enum BinaryOperatorType { Equal, NotEqual, Greater, Less, LessOrEqual, GreaterOrEqual }
+	public enum BinaryOperatorType { Less, GreaterOrEqual }
 
-	public enum GroupOperatorType { And, Or }
+	public enum GroupOperatorType { And }
 
 	public abstract class CriteriaOperator
 	{
@@ -27,7 +27,7 @@ namespace DevExpress.Data.Filtering
 
 	public class BinaryOperator : CriteriaOperator
 	{
-		private static readonly string[] symbols = { "=", "<>", ">", "<", "<=", ">=" };
+		private static readonly string[] symbols = { "<", ">=" };
 
 		public BinaryOperator(string propertyName, object value, BinaryOperatorType type)
 		{

@@ -14,7 +14,6 @@ namespace DevExpress.XtraGrid.Columns
 		private int visibleIndex = -1;
 		internal int width = 75;
 
-		public string Name { get; set; }
 		public string FieldName { get; set; }
 		public ColumnView View { get; internal set; }
 		public ColumnFilterMode FilterMode { get; set; }
@@ -83,17 +82,6 @@ namespace DevExpress.XtraGrid.Columns
 		public GridColumn this[string fieldName]
 		{
 			get { return this.FirstOrDefault(c => c.FieldName == fieldName); }
-		}
-
-		public GridColumn ColumnByName(string name)
-		{
-			return this.FirstOrDefault(c => c.Name == name);
-		}
-
-		public void AddRange(GridColumn[] columns)
-		{
-			foreach (GridColumn column in columns)
-				Add(column);
 		}
 
 		protected override void InsertItem(int index, GridColumn item)

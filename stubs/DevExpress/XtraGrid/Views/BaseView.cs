@@ -40,8 +40,6 @@ namespace DevExpress.XtraGrid.Views.Base
 		}
 
 		public event KeyEventHandler KeyDown;
-		public event EventHandler Click;
-		public event EventHandler DoubleClick;
 
 		public abstract object GetRow(int rowHandle);
 		public abstract void RefreshData();
@@ -50,8 +48,6 @@ namespace DevExpress.XtraGrid.Views.Base
 		internal abstract void Attach();
 
 		internal virtual void OnKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
-		internal void OnClick() { Click?.Invoke(this, EventArgs.Empty); }
-		internal void OnDoubleClick() { DoubleClick?.Invoke(this, EventArgs.Empty); }
 
 		public void BeginInit() { InitLock++; }
 
@@ -93,9 +89,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		public event ValidateRowEventHandler ValidateRow;
 		public event InvalidRowExceptionEventHandler InvalidRowException;
 		public event RowObjectEventHandler RowUpdated;
-		public event InitNewRowEventHandler InitNewRow;
 		public event EventHandler ShownEditor;
-		public event EventHandler HiddenEditor;
 		public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
 
 		internal GridDataView Grid { get { return GridControl?.Grid; } }
@@ -173,11 +167,6 @@ namespace DevExpress.XtraGrid.Views.Base
 			return row == null || p == null ? null : p.GetValue(row);
 		}
 
-		public object GetRowCellValue(int rowHandle, string fieldName)
-		{
-			return GetRowCellValue(rowHandle, Columns[fieldName]);
-		}
-
 		public void SetRowCellValue(int rowHandle, GridColumn column, object value)
 		{
 			object row = GetRow(rowHandle);
@@ -242,7 +231,6 @@ namespace DevExpress.XtraGrid.Views.Base
 			newRow = row;
 			RefreshData();
 			Focus(rows.Count - 1, false);
-			InitNewRow?.Invoke(this, new InitNewRowEventArgs(rows.Count - 1));
 		}
 
 		/// <summary>Removes the row's object from the data source list.</summary>
@@ -292,7 +280,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			// Collections (child lists) get no column, so lazy ones are not loaded.
 			foreach (PropertyDescriptor p in properties)
 				if (p.IsBrowsable && (p.PropertyType == typeof(string) || !typeof(IEnumerable).IsAssignableFrom(p.PropertyType)))
-					Columns.Add(new GridColumn { FieldName = p.Name, Name = "col" + p.Name, Caption = Regex.Replace(p.DisplayName, "(?<=[a-ząćęłńóśźż])(?=[A-ZĄĆĘŁŃÓŚŹŻ])", " "), VisibleIndex = index++ });
+					Columns.Add(new GridColumn { FieldName = p.Name, Caption = Regex.Replace(p.DisplayName, "(?<=[a-ząćęłńóśźż])(?=[A-ZĄĆĘŁŃÓŚŹŻ])", " "), VisibleIndex = index++ });
 		}
 
 		public override void BeginDataUpdate() { updateLock++; }
@@ -371,8 +359,6 @@ namespace DevExpress.XtraGrid.Views.Base
 			g.Scroll += (s, e) => GridControl.Footer.Invalidate();
 			g.KeyDown += Grid_KeyDown;
 			g.KeyPress += Grid_KeyPress;
-			g.Click += (s, e) => OnClick();
-			g.DoubleClick += (s, e) => OnDoubleClick();
 		}
 
 		private void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -400,10 +386,9 @@ namespace DevExpress.XtraGrid.Views.Base
 				else SyncCurrentCell();
 				return;
 			}
-			int previous = focusedRowHandle;
 			focusedRowHandle = handle;
 			ClearColumnErrors();
-			FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, handle));
+			FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs());
 		}
 
 		private void Grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -436,7 +421,6 @@ namespace DevExpress.XtraGrid.Views.Base
 			if (ActiveEditor == null) return;
 			ActiveEditor.Dispose();
 			ActiveEditor = null;
-			HiddenEditor?.Invoke(this, EventArgs.Empty);
 		}
 
 		// Typing on a cell of an editable view opens its editor with the typed character.
@@ -497,11 +481,10 @@ namespace DevExpress.XtraGrid.Views.Base
 			if (handle != focusedRowHandle)
 			{
 				if (validate && !CommitRow()) return;
-				int previous = focusedRowHandle;
 				focusedRowHandle = handle;
 				ClearColumnErrors();
 				SyncCurrentCell();
-				FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, handle));
+				FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs());
 			}
 			else
 				SyncCurrentCell();
@@ -721,17 +704,7 @@ namespace DevExpress.XtraGrid.Views.Base
 	public delegate void CustomDrawEventHandler(object sender, CustomDrawEventArgs e);
 	public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
-	public class FocusedRowChangedEventArgs : EventArgs
-	{
-		public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-		{
-			PrevFocusedRowHandle = prevFocusedRowHandle;
-			FocusedRowHandle = focusedRowHandle;
-		}
-
-		public int PrevFocusedRowHandle { get; }
-		public int FocusedRowHandle { get; }
-	}
+	public class FocusedRowChangedEventArgs : EventArgs { }
 
 	public class RowObjectEventArgs : EventArgs
 	{
@@ -777,7 +750,6 @@ namespace DevExpress.XtraGrid.Views.Base
 		public Graphics Graphics { get; }
 		public Rectangle Bounds { get; }
 		public AppearanceObject Appearance { get; }
-		public bool Handled { get; set; }
 	}
 
 	public class CustomColumnDisplayTextEventArgs : EventArgs

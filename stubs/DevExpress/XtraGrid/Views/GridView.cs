@@ -1,13 +1,10 @@
 // Stand-in for DevExpress (DevExpress.XtraGrid.Views.Grid and .ViewInfo), written from this project's callers:
-// the grid view (row clicks, empty-grid drawing, hit test), its options and appearances.
-using System;
+// the grid view (row clicks, empty-grid drawing), its options and appearances.
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
@@ -19,21 +16,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public event RowCellClickEventHandler RowCellClick;
 		public event RowClickEventHandler RowClick;
 		public event CustomDrawEventHandler CustomDrawEmptyForeground;
-
-		/// <summary>What is under a point given in the GridControl's client coordinates.</summary>
-		public GridHitInfo CalcHitInfo(Point point)
-		{
-			GridHitInfo info = new GridHitInfo();
-			if (Grid == null) return info;
-			DataGridView.HitTestInfo hit = Grid.HitTest(point.X - Grid.Left, point.Y - Grid.Top);
-			if (hit.RowIndex >= 0 && hit.RowIndex < RowCount)
-			{
-				info.RowHandle = hit.RowIndex;
-				info.InRowCell = hit.Type == DataGridViewHitTestType.Cell;
-				info.Column = hit.ColumnIndex >= 0 ? Grid.Columns[hit.ColumnIndex].Tag as GridColumn : null;
-			}
-			return info;
-		}
 
 		internal override void Hook(GridDataView g)
 		{
@@ -48,11 +30,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			Rectangle cell = Grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
 			MouseEventArgs mouse = new MouseEventArgs(e.Button, clicks, Grid.Left + cell.X + e.X, Grid.Top + cell.Y + e.Y, e.Delta);
 			RowClick?.Invoke(this, new RowClickEventArgs(mouse, e.RowIndex));
-			if (e.ColumnIndex >= 0)
-			{
-				GridColumn column = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
-				RowCellClick?.Invoke(this, new RowCellClickEventArgs(mouse, e.RowIndex, column, GetRowCellValue(e.RowIndex, column)));
-			}
+			if (e.ColumnIndex >= 0) RowCellClick?.Invoke(this, new RowCellClickEventArgs(mouse, e.RowIndex));
 		}
 
 		internal override void DrawEmptyForeground(Graphics graphics, Rectangle bounds)
@@ -103,7 +81,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 	public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
 	public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
-	public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 
 	public class RowClickEventArgs : MouseEventArgs
 	{
@@ -118,34 +95,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 	public class RowCellClickEventArgs : RowClickEventArgs
 	{
-		public RowCellClickEventArgs(MouseEventArgs mouse, int rowHandle, GridColumn column, object cellValue) : base(mouse, rowHandle)
-		{
-			Column = column;
-			CellValue = cellValue;
-		}
-
-		public GridColumn Column { get; }
-		public object CellValue { get; }
-	}
-
-	public class InitNewRowEventArgs : EventArgs
-	{
-		public InitNewRowEventArgs(int rowHandle)
-		{
-			RowHandle = rowHandle;
-		}
-
-		public int RowHandle { get; }
+		public RowCellClickEventArgs(MouseEventArgs mouse, int rowHandle) : base(mouse, rowHandle) { }
 	}
 }
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-	public class GridHitInfo
-	{
-		public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
-		public GridColumn Column { get; internal set; }
-		public bool InRowCell { get; internal set; }
-		public bool InRow { get { return RowHandle >= 0; } }
-	}
+	/// <summary>Waluty imports the namespace only.</summary>
+	public class GridHitInfo { }
 }
