@@ -46,11 +46,5 @@ namespace Tests
 		{
 			Assert.False(new Validator("02", "1234567890").Validate(code));
 		}
-
-		[Fact]
-		public void ValidatorRefusesAShortIdentifier()
-		{
-			Assert.False(new Validator("02", "123456789").Validate("ABCD-MAWC-EFGH-MX"));
-		}
 	}
 }

@@ -204,7 +204,7 @@ namespace Tests
 				"<Table>A</Table><No>240/A/NBP/2026</No><EffectiveDate>2026-12-11</EffectiveDate><Rates>" +
 				"<Rate><Currency>euro</Currency><Code>EUR</Code><Mid>4.2187</Mid></Rate>" +
 				"<Rate><Currency>forint (Węgry)</Currency><Code>HUF</Code><Mid>0.011021</Mid></Rate></Rates></ExchangeRatesTable>");
-			int port = WolnyPort();
+			int port = UpdatesTests.WolnyPort();
 			var serwer = new WebServer.Serwer(port, dane);
 			serwer.Start();
 			var context = SynchronizationContext.Current;
@@ -235,15 +235,6 @@ namespace Tests
 				serwer.Stop();
 				Directory.Delete(dane, true);
 			}
-		}
-
-		private static int WolnyPort()
-		{
-			var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-			listener.Start();
-			int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
-			return port;
 		}
 	}
 }

@@ -1,74 +1,44 @@
-using System.Collections.Generic;
+using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraEditors;
-using Faktura.Core;
+using Faktura.Controls;
 using Faktura.Core.Settings;
+using Faktura.Forms;
 using Faktura.Modules;
 using Xunit;
 
 namespace Tests
 {
+	[Collection(TestDatabase.Name)]
 	public class ShellTests
 	{
-		public class TestModule : BaseFakturaModule
+		public ShellTests()
 		{
-			public readonly List<bool> Shows = new List<bool>();
-			public override void ShowModule(bool firstShow) { Shows.Add(firstShow); }
-		}
-
-		class TestShell : IShellView
-		{
-			public string Title;
-			public IRibbonManager RibbonManager { get { return null; } }
-			public void ShowStartWindow() { }
-			public void SetText(string text) { Title = text; }
+			TestDatabase.Use();
 		}
 
 		[Fact]
-		public void NavigatorCreatesModuleOnceAndShowsItAgain()
+		public void StartWindowTileOpensItsModuleAndTheStartWindowComesBack()
 		{
-			PanelControl panel = new PanelControl();
-			ModulesNavigator navigator = new ModulesNavigator(new RibbonControl(), panel);
-			TestShell shell = new TestShell();
-			NavBarItemTagObject tag = new NavBarItemTagObject("Test", typeof(TestModule));
+			// Created as Program.Main creates it, not shown, so that OnShown's dialogs do not open.
+			using (ShellView shell = new ShellView())
+			{
+				Control panel = Ui.Find<Control>(shell, "mainPanel");
+				StartControl start = Assert.IsType<StartControl>(panel.Controls[0]);
+				Assert.Equal("[Start] Faktura 365", shell.Text);
 
-			navigator.ChangeModule(tag, shell);
-			TestModule module = (TestModule)navigator.CurrentModule;
-			panel.Controls.Clear(); // jak ShowStartWindow
-			navigator.ChangeModule(tag, shell);
-			navigator.ChangeModule(null, shell); // przycisk bez modułu
+				// A tile's click, as the user's (PerformClick acts only on a shown button).
+				typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(start.KontrahenciTile, new object[] { EventArgs.Empty });
+				Assert.IsType<Kontrahenci>(panel.Controls[0]);
+				Assert.Equal("[Kontrahenci] Faktura 365", shell.Text);
 
-			Assert.Same(module, navigator.CurrentModule);
-			Assert.Equal(new[] { true, false }, module.Shows);
-			Assert.Same(shell, module.ShellView);
-			Assert.Same(module, panel.Controls[0]);
-			Assert.Equal("Test", shell.Title);
-		}
-
-		[Fact]
-		public void RibbonManagerFindsAddedItemByTagAndItsClickReachesTheRibbon()
-		{
-			RibbonControl ribbon = new RibbonControl();
-			RibbonManager manager = new RibbonManager(ribbon);
-			manager.AddCategory("rpcTest", "Test");
-			manager.AddPageToCategory("rpTest", "Narzędzia", "Test");
-			manager.AddGroupToCategoryPage("Test", "Narzędzia", "rgTest", "Podstawowe", false);
-			BarButtonItem item = new BarButtonItem { Caption = "Dodaj", Tag = "AddTest" };
-			manager.AddBarItemToCategoryPageGroup("Test", "Narzędzia", "rgTest", item);
-			manager.SelectCategory("Test");
-			object clicked = null;
-			ribbon.ItemClick += (s, e) => clicked = e.Item.Tag;
-
-			manager.GetBarItemByTag("AddTest").PerformClick();
-
-			Assert.Same(item, manager.GetBarItemByTag("AddTest"));
-			Assert.Null(manager.GetBarItemByTag("Brak"));
-			Assert.Equal("Narzędzia", ribbon.SelectedPage.Text);
-			Assert.Equal("AddTest", clicked);
+				shell.ShowStartWindow();
+				Assert.IsType<StartControl>(panel.Controls[0]);
+				Assert.Equal("[Start] Faktura 365", shell.Text);
+			}
 		}
 
 		[Fact]

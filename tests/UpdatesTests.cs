@@ -11,7 +11,7 @@ namespace Tests
 {
 	public class UpdatesTests
 	{
-		private static int WolnyPort()
+		internal static int WolnyPort()
 		{
 			var listener = new TcpListener(IPAddress.Loopback, 0);
 			listener.Start();

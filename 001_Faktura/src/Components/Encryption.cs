@@ -19,7 +19,7 @@ namespace OBRODOR.Components.Cryptography
         }
 
         /// <summary>
-        /// Szyfruje tekst; wynik jako Base64 (base64 = true) lub szesnastkowo.
+        /// Szyfruje tekst; wynik jako Base64 (każde wywołanie podaje base64 = true).
         /// </summary>
         public static string Encrypt(string text, byte[] key, CipherMode mode, PaddingMode padding, bool base64)
         {
@@ -28,7 +28,7 @@ namespace OBRODOR.Components.Cryptography
             using (TripleDES des = Create(key, mode, padding))
             using (ICryptoTransform transform = des.CreateEncryptor())
                 result = transform.TransformFinalBlock(data, 0, data.Length);
-            return base64 ? Convert.ToBase64String(result) : BitConverter.ToString(result).Replace("-", "");
+            return Convert.ToBase64String(result);
         }
 
         /// <summary>
@@ -36,15 +36,7 @@ namespace OBRODOR.Components.Cryptography
         /// </summary>
         public static string Decrypt(string text, byte[] key, CipherMode mode, PaddingMode padding, bool base64)
         {
-            byte[] data;
-            if (base64)
-                data = Convert.FromBase64String(text);
-            else
-            {
-                data = new byte[text.Length / 2];
-                for (int i = 0; i < data.Length; i++)
-                    data[i] = Convert.ToByte(text.Substring(i * 2, 2), 16);
-            }
+            byte[] data = Convert.FromBase64String(text);
             using (TripleDES des = Create(key, mode, padding))
             using (ICryptoTransform transform = des.CreateDecryptor())
                 return Encoding.UTF8.GetString(transform.TransformFinalBlock(data, 0, data.Length));

@@ -1,11 +1,9 @@
-using System.Collections.Generic;
-
 namespace Faktura.Core
 {
     /// <summary>
     /// Aktualizacja danych w bazie między wersjami programu. Strukturę tabel uzupełnia
-    /// NHibernateSessionManager; tutaj są skrypty dla baz z wersją (WersjaBazyDanych) starszą
-    /// od bieżącej. Każdy skrypt kończy się zapisaniem nowej wersji.
+    /// NHibernateSessionManager; bazie z wersją (WersjaBazyDanych) starszą od bieżącej
+    /// zostaje zapisanie nowej wersji.
     /// </summary>
     public class DatabaseUpdate
     {
@@ -13,9 +11,6 @@ namespace Faktura.Core
         /// Wersja bazy danych, którą zakłada i obsługuje ten program.
         /// </summary>
         public const int AktualnaWersja = 1;
-
-        // Skrypt przejścia z wersji (klucz) do następnej.
-        private static readonly IDictionary<int, string> skrypty = new Dictionary<int, string>();
 
         public bool IsUpdateRequired(string wersja)
         {
@@ -25,14 +20,7 @@ namespace Faktura.Core
 
         public string GetRequiredQuery(string wersja)
         {
-            string query = "";
-            for (int numer = int.Parse(wersja); numer < AktualnaWersja; numer++)
-            {
-                string skrypt;
-                if (skrypty.TryGetValue(numer, out skrypt))
-                    query += skrypt;
-            }
-            return query + "UPDATE Ustawienie SET Wartosc = '" + AktualnaWersja + "' WHERE Klucz = 'WersjaBazyDanych';";
+            return "UPDATE Ustawienie SET Wartosc = '1' WHERE Klucz = 'WersjaBazyDanych';";
         }
     }
 }

@@ -5,7 +5,7 @@ using NHibernate.Criterion;
 namespace Faktura.Business.Entities
 {
     /// <summary>
-    /// Rodzaj dokumentu (wiersze zakłada NHibernateSessionManager przy tworzeniu bazy).
+    /// Rodzaj dokumentu (wiersze zakłada DaneStartowe przy tworzeniu bazy).
     /// </summary>
     public class RodzajDokumentu : Encja
     {
