@@ -2,10 +2,10 @@ using Faktura.Business.Entities;
 
 namespace Faktura.SettingsModules
 {
-	/// <summary>
-	/// Strona "Sposoby płatności": nazwy edytowane nad listą.
-	/// </summary>
-	public class SposobyPlatnosci : BaseSlownik<SposobPlatnosci>
-	{
-	}
+    /// <summary>
+    /// Strona "Sposoby płatności": nazwy edytowane nad listą.
+    /// </summary>
+    public class SposobyPlatnosci : BaseSlownik<SposobPlatnosci>
+    {
+    }
 }

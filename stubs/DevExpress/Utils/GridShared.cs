@@ -2,12 +2,12 @@
 // live outside its own namespaces.
 namespace DevExpress.Utils
 {
-	/// <summary>GridOptionsBehavior.EditorShowMode (Waluty); kept as a designer setting.</summary>
-	public enum EditorShowMode { Default, Click }
+    /// <summary>GridOptionsBehavior.EditorShowMode (Waluty); kept as a designer setting.</summary>
+    public enum EditorShowMode { Default, Click }
 }
 
 namespace DevExpress.XtraEditors.Controls
 {
-	/// <summary>What a view does with a row that ValidateRow rejected (InvalidRowExceptionEventArgs).</summary>
-	public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
+    /// <summary>What a view does with a row that ValidateRow rejected (InvalidRowExceptionEventArgs).</summary>
+    public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
 }

@@ -4,5 +4,5 @@ using System.ComponentModel;
 
 namespace DevExpress.XtraGrid.Blending
 {
-	public class XtraGridBlending : Component { }
+    public class XtraGridBlending : Component { }
 }

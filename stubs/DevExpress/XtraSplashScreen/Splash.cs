@@ -6,35 +6,35 @@ using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraSplashScreen
 {
-	public class SplashScreen : XtraForm
-	{
-		public SplashScreen()
-		{
-			FormBorderStyle = FormBorderStyle.None;
-			StartPosition = FormStartPosition.CenterScreen;
-			ShowInTaskbar = false;
-		}
-	}
+    public class SplashScreen : XtraForm
+    {
+        public SplashScreen()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.CenterScreen;
+            ShowInTaskbar = false;
+        }
+    }
 
-	public static class SplashScreenManager
-	{
-		static Form shown;
+    public static class SplashScreenManager
+    {
+        static Form shown;
 
-		public static void ShowForm(Type type)
-		{
-			CloseForm();
-			shown = (Form)Activator.CreateInstance(type);
-			shown.Show(null);
-			shown.Refresh();
-			Application.DoEvents();
-		}
+        public static void ShowForm(Type type)
+        {
+            CloseForm();
+            shown = (Form)Activator.CreateInstance(type);
+            shown.Show(null);
+            shown.Refresh();
+            Application.DoEvents();
+        }
 
-		public static void CloseForm()
-		{
-			if (shown == null) return;
-			shown.Close();
-			shown.Dispose();
-			shown = null;
-		}
-	}
+        public static void CloseForm()
+        {
+            if (shown == null) return;
+            shown.Close();
+            shown.Dispose();
+            shown = null;
+        }
+    }
 }
