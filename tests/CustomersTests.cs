@@ -1,12 +1,10 @@
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Faktura.Business;
 using Faktura.Business.Entities;
 using Faktura.Controls;
-using Faktura.Core;
 using Faktura.Filters;
 using Faktura.Modules;
 using NHibernate;
@@ -18,13 +16,6 @@ namespace Tests
     [Collection(TestDatabase.Name)]
     public class CustomersTests
     {
-        private class Shell : IShellView
-        {
-            public IRibbonManager RibbonManager { get; } = new RibbonManager(new RibbonControl());
-            public void ShowStartWindow() { }
-            public void SetText(string text) { }
-        }
-
         public CustomersTests()
         {
             TestDatabase.Use();
@@ -88,7 +79,7 @@ namespace Tests
             SaveKontrahent("Stały 2", stali);
             SaveKontrahent("Nowy 1", nowi);
 
-            Kontrahenci module = new Kontrahenci { ShellView = new Shell() };
+            Kontrahenci module = new Kontrahenci { ShellView = new TestShell() };
             module.ShowModule(true);
             KontrahenciFilter filter = Ui.Find<KontrahenciFilter>(module, "kontrahenciFilter");
             GridView view = (GridView)Ui.Find<GridControl>(module, "gridControl1").MainView;

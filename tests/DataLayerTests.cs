@@ -55,6 +55,16 @@ namespace Tests
         }
     }
 
+    /// <summary>
+    /// The shell of a module shown without ShellView: a real RibbonManager and nothing else.
+    /// </summary>
+    internal class TestShell : Faktura.Core.IShellView
+    {
+        public Faktura.Core.IRibbonManager RibbonManager { get; } = new Faktura.Core.RibbonManager(new DevExpress.XtraBars.Ribbon.RibbonControl());
+        public void ShowStartWindow() { }
+        public void SetText(string text) { }
+    }
+
     [Collection(TestDatabase.Name)]
     public class DataLayerTests
     {

@@ -24,13 +24,6 @@ namespace Tests
             TestDatabase.Use();
         }
 
-        private class Shell : Faktura.Core.IShellView
-        {
-            public Faktura.Core.IRibbonManager RibbonManager { get; } = new Faktura.Core.RibbonManager(new DevExpress.XtraBars.Ribbon.RibbonControl());
-            public void ShowStartWindow() { }
-            public void SetText(string text) { }
-        }
-
         private static Towar Saved(string nazwa)
         {
             NHibernateSessionManager.GetCurrentSession().Clear();
@@ -42,7 +35,7 @@ namespace Tests
         /// </summary>
         private static Faktura.Modules.Towary Module(Towar towar)
         {
-            var module = new Faktura.Modules.Towary { ShellView = new Shell() };
+            var module = new Faktura.Modules.Towary { ShellView = new TestShell() };
             module.ShowModule(true);
             if (towar != null)
                 Faktura.Core.Forms.GridHelper.GridViewFocusObject((GridView)Ui.Find<DevExpress.XtraGrid.GridControl>(module, "gridControl1").MainView, towar);
