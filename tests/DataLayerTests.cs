@@ -181,6 +181,11 @@ namespace Tests
             MySqlConnectionControl mySql = new MySqlConnectionControl { Server = "127.0.0.1", Database = "faktura_test", Username = "faktura", Password = "faktura" };
             mySql.TestConnection();
             Assert.Equal("Połączenie z bazą danych jest poprawne", mySql.DatabaseState);
+            // A failed test after a good one no longer shows the connection as correct.
+            mySql.Password = "zle-haslo";
+            Ui.OnForm("Problem w nawiązaniu połączenia z bazą danych", f => f.Close());
+            mySql.TestConnection();
+            Assert.Equal("Błędny", mySql.DatabaseState);
 
             MsSqlConnectionControl msSql = new MsSqlConnectionControl { Server = "127.0.0.1,1", Database = "faktura", Username = "sa", Password = "x" };
             msSql.TestConnection();

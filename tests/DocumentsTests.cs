@@ -83,6 +83,7 @@ namespace Tests
         [Theory]
         [InlineData("10000", "dziesięć tysięcy zł. zero gr.")]
         [InlineData("110000", "sto dziesięć tysięcy zł. zero gr.")]
+        [InlineData("101000", "sto jeden tysięcy zł. zero gr.")]
         [InlineData("1000000", "jeden milion zł. zero gr.")]
         [InlineData("2000000.50", "dwa miliony zł. pięćdziesiąt gr.")]
         [InlineData("1234.56", "jeden tysiąc dwieście trzydzieści cztery zł. pięćdziesiąt sześć gr.")]

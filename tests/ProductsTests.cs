@@ -87,6 +87,10 @@ namespace Tests
             {
                 EditTowar edit = Ui.Find<EditTowar>(frm, "towarControl");
                 edit.Nazwa = "Usługa";
+                // Without a rate, e.g. an empty rate list, a typed price stays and derives nothing.
+                edit.StawkaVat = null;
+                edit.CenaNetto = 5;
+                Assert.Equal(0m, edit.CenaBrutto);
                 edit.StawkaVat = Lista<StawkaVat>(frm, "lueStawki").Single(x => x.Nazwa == "23 %");
                 edit.CenaNetto = 100;
                 Assert.Equal(123.00m, edit.CenaBrutto);

@@ -117,12 +117,9 @@ namespace Faktura.Controls
                     EnableKorekta(true);
                 }
 
-                // Only this branch touches the flat-rate farmer layout. Other types leave the tab
-                // captions and the recipient tab as they already are.
-                if (value.Nazwa == "Faktura RR")
-                {
-                    EnableFakturaRR(true);
-                }                
+                // The flat-rate farmer layout is on for that type only; any other type restores the
+                // recipient tab and the tab captions.
+                EnableFakturaRR(value.Nazwa == "Faktura RR");
             }
         }
 

@@ -35,10 +35,15 @@ namespace Faktura.Controls
             {
                 logoPath = value;
                 // The path is stored even when no file exists there. The picture changes only for
-                // an existing file, so an empty path keeps the previous logo on screen.
+                // an existing file, so an empty path keeps the previous logo on screen. A copy is
+                // shown, so the file is not kept open, and the previous logo is released.
                 if(File.Exists(logoPath))
                 {
-                    pictureEdit1.Image = System.Drawing.Image.FromFile(logoPath);
+                    using (Image obraz = System.Drawing.Image.FromFile(logoPath))
+                    {
+                        if (pictureEdit1.Image != null) pictureEdit1.Image.Dispose();
+                        pictureEdit1.Image = new Bitmap(obraz);
+                    }
                 }
             }
         }
@@ -88,11 +93,16 @@ namespace Faktura.Controls
                     // ...\Faktura 365\logo.png.
                     selPath = string.Format(selPath, System.IO.Path.GetFileName(dialog.FileName));
                     path = selPath;
-                    Image image = Image.FromFile(dialog.FileName);
-                    // The scaled copy is what gets saved, and the returned path points to that
-                    // copy, not to the original file.
-                    Image image1 = ImageScale.ScaleImage(image, 250, 200);
-                    image1.Save(selPath);
+                    Image image1;
+                    using (Image image = Image.FromFile(dialog.FileName))
+                    {
+                        // The scaled copy is what gets saved, and the returned path points to that
+                        // copy, not to the original file.
+                        image1 = ImageScale.ScaleImage(image, 250, 200);
+                    }
+                    // The source is closed first, so the stored copy itself may be chosen again.
+                    using (image1)
+                        image1.Save(selPath);
                 }
             }
             return path;

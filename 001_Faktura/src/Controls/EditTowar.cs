@@ -128,14 +128,15 @@ namespace Faktura.Controls
         #region Other Methods
         public void WyliczBrutto()
         {
-            // A VAT rate must be selected. If lueStawki has no value, StawkaVat is null and
-            // reading Wartosc throws.
+            // Without a selected VAT rate (an empty rate list) the prices stay as entered.
+            if (this.StawkaVat == null) return;
             StawkaVatWorker vat = new StawkaVatWorker(this.StawkaVat.Wartosc);
             decimal decKwota = vat.VatOdNetto(this.CenaNetto);
             this.CenaBrutto = this.CenaNetto + decKwota;
         }
         private void WyliczNetto()
         {
+            if (this.StawkaVat == null) return;
             StawkaVatWorker vat = new StawkaVatWorker(this.StawkaVat.Wartosc);
             decimal decKwota = vat.VatOdBrutto(this.CenaBrutto);
             this.CenaNetto = this.CenaBrutto - decKwota;

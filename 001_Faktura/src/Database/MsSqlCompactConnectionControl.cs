@@ -187,19 +187,20 @@ namespace Faktura.Database
                 // Kept for the details button, which is shown only while a failed test is the
                 // latest result.
                 exception = ex;
+                DatabaseState = "Błędny";
 
                 XtraMessageBox.Show( ex.Message, "Problem w nawiązaniu połączenia z bazą danych", MessageBoxButtons.OK, MessageBoxIcon.Error );
                 btnDetails.Visible = true;
             }
             finally
             {
-                // Only an opened connection is closed and disposed here; when Open throws, the
-                // SqlCeConnection built by Connection is left undisposed.
+                // An opened connection is closed; the SqlCeConnection built by Connection is
+                // disposed either way.
                 if (connection.State == System.Data.ConnectionState.Open)
                 {
                     connection.Close();
-                    connection.Dispose();
                 }
+                connection.Dispose();
             }
         }
 

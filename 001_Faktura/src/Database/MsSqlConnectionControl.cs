@@ -373,8 +373,8 @@ namespace Faktura.Database
                 if (connection.State == ConnectionState.Open)
                 {
                     connection.Close();
-                    connection.Dispose();
                 }
+                connection.Dispose();
             }
         }
 

@@ -100,6 +100,7 @@ namespace Faktura.Database
             {
                 // The failure is kept until a later test succeeds.
                 exception = ex;
+                DatabaseState = "Błędny";
                 XtraMessageBox.Show(ex.Message, "Problem w nawiązaniu połączenia z bazą danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 btnDetails.Visible = true;
             }
@@ -108,8 +109,8 @@ namespace Faktura.Database
                 if (connection.State == ConnectionState.Open)
                 {
                     connection.Close();
-                    connection.Dispose();
                 }
+                connection.Dispose();
             }
         }
 

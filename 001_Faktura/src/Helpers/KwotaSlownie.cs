@@ -107,14 +107,14 @@ namespace Faktura.Helpers
 		}
 
 		/// <summary>
-		/// Picks the noun form from the last two digits of the thousands count: 1 gives tysiąc, 3
-		/// or 22 gives tysiące, 5, 13 or 21 gives tysięcy.
+		/// Picks the noun form from the thousands count: only 1 gives tysiąc, 3 or 22 gives
+		/// tysiące, 5, 13, 21 or 101 gives tysięcy.
 		/// </summary>
 		private static string tysiącOdmiana(decimal x)
 		{
 			string temp = "";
 			int ta = (int)x;
-			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta % 100 / 10 == 0)
+			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta / 10 == 0)
 			{
 				temp += "tysiąc ";
 			}
@@ -132,7 +132,7 @@ namespace Faktura.Helpers
 				temp += "tysięcy ";
 			}
 
-			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta % 100 / 10 >= 2)
+			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta / 10 >= 2)
 			{
 				temp += "tysięcy ";
 			}
@@ -152,7 +152,7 @@ namespace Faktura.Helpers
 		{
 			string temp = "";
 			int ta = (int)x;
-			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta % 100 / 10 == 0)
+			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta / 10 == 0)
 			{
 				temp += "milion ";
 			}
@@ -168,7 +168,7 @@ namespace Faktura.Helpers
 			{
 				temp += "milionów ";
 			}
-			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta % 100 / 10 >= 2)
+			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta / 10 >= 2)
 			{
 				temp += "milionów ";
 			}

@@ -46,6 +46,7 @@ namespace Faktura.Modules
 			format.LineAlignment = StringAlignment.Center;
             e.Graphics.DrawString("Brak rekordów do wyswietlenia...", e.Appearance.Font, SystemBrushes.ControlDark,
 				new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), format);
+			format.Dispose();
 		}
 
 		private Towar CurrentTowar
