@@ -39,6 +39,12 @@ namespace Tests
 
             Assert.Contains("Nabywca: Zażółć Sp. z o.o.", File.ReadAllText(Path.Combine(dir, "faktura.html")));
             Assert.Contains("Nabywca: Zażółć Sp. z o.o.", PdfText(pdf));
+
+            // The C5 size reaches the converter under a name it accepts; Refresh reuses both paths.
+            File.Delete(pdf);
+            printer.PageSize = PdfPageSize.C5;
+            printer.Refresh();
+            Assert.Contains("Nabywca: Zażółć Sp. z o.o.", PdfText(pdf));
             Directory.Delete(dir, true);
         }
 

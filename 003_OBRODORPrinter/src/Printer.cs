@@ -61,10 +61,10 @@ namespace OBRODOR.Printer
                 // converter, not this method, must find it there.
                 string footerTemplatePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), String.Format("TortaVo\\Faktura 365\\default_footer.html"));
 
-                // PageSize is passed by its enum name, so each member must match a page size name
-                // the converter accepts.
+                // PageSize is passed by its enum name, except C5, which the converter knows as
+                // C5E.
                 procStartInfo.StartInfo.Arguments =
-                    string.Format("--disable-smart-shrinking --page-size {3} --footer-html {2} --margin-bottom 10 --margin-left 0 --margin-right 0 --margin-top 10 \"{0}\" \"{1}\"", htmlPath, this.PdfPath, "\"" + footerTemplatePath + "\"", this.PageSize.ToString());
+                    string.Format("--disable-smart-shrinking --page-size {3} --footer-html {2} --margin-bottom 10 --margin-left 0 --margin-right 0 --margin-top 10 \"{0}\" \"{1}\"", htmlPath, this.PdfPath, "\"" + footerTemplatePath + "\"", this.PageSize == PdfPageSize.C5 ? "C5E" : this.PageSize.ToString());
             }
             else
             {
