@@ -14,6 +14,9 @@ namespace Tests
         {
             Assert.Equal("SELECT * FROM a WHERE x=1  AND y=2\nORDER BY z",
                 QueryFilterParser.GetFilteredQuery("SELECT * FROM a WHERE x=1 ORDER BY z", "y=2"));
+            // Only the last ORDER BY is the query's own.
+            Assert.Equal("SELECT * FROM (SELECT TOP 5 * FROM b ORDER BY c) a WHERE x=1  AND y=2\nORDER BY z",
+                QueryFilterParser.GetFilteredQuery("SELECT * FROM (SELECT TOP 5 * FROM b ORDER BY c) a WHERE x=1 ORDER BY z", "y=2"));
             Assert.Equal("SELECT * FROM a WHERE y=2", QueryFilterParser.GetFilteredQuery("SELECT * FROM a ", "WHERE y=2"));
             Assert.Equal("SELECT * FROM a", QueryFilterParser.GetFilteredQuery("SELECT * FROM a", ""));
         }

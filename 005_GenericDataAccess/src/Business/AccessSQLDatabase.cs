@@ -130,7 +130,12 @@ namespace Generic.DataAccess.Business
             string credential = string.Empty;
             // Only the file path and password are used. The Jet 4.0 provider requires a 32-bit
             // process.
-            credential = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Jet OLEDB:Database Password={1};",DatabaseName, Password);
+            // The builder quotes a path or password that holds ";" or quotes.
+            var builder = new System.Data.Common.DbConnectionStringBuilder();
+            builder["Provider"] = "Microsoft.Jet.OLEDB.4.0";
+            builder["Data Source"] = DatabaseName;
+            builder["Jet OLEDB:Database Password"] = Password;
+            credential = builder.ConnectionString;
             return credential;
         }
 

@@ -19,6 +19,7 @@ namespace Generic.DataAccess.Business
         /// Created on first access and shared by the whole application domain.
         /// </summary>
         private static Context instance = null;
+        private static readonly object instanceLock = new object();
 
         #endregion
 
@@ -47,8 +48,12 @@ namespace Generic.DataAccess.Business
         {
             get
             {
-                if (instance == null)
-                    instance = new Context();
+                // Two first accesses at once still create one context.
+                lock (instanceLock)
+                {
+                    if (instance == null)
+                        instance = new Context();
+                }
                 return instance;
             }
         }

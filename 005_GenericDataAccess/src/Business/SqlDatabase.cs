@@ -129,11 +129,11 @@ namespace Generic.DataAccess.Business
             }
             set
             {
-                databaseName = value;
                 // The check ignores case, so "master" is rejected when NeutralDatabaseName is
-                // "Master". A null value fails here on ToLower.
-                if (databaseName.ToLower() == NeutralDatabaseName.ToLower())
+                // "Master"; a rejected name is not kept. A null value fails here on ToLower.
+                if (value.ToLower() == NeutralDatabaseName.ToLower())
                     throw new Exception(string.Format("Nazwa bazy danych musi być różna on nazwy bazy systemowej {0}", NeutralDatabaseName));
+                databaseName = value;
             }
         }
 
@@ -382,6 +382,9 @@ namespace Generic.DataAccess.Business
                 }
                 catch (Exception e)
                 {
+                    // A reader that failed to open cannot close the connection, so it is closed here.
+                    if (mode == ExecuteMode.Reader)
+                        CloseConnection();
                     throw (e);
                 }
                 finally

@@ -26,9 +26,12 @@ namespace Generic.DataAccess.Helpers
             string[] separatingStrings = { "Order by", "ORDER BY" };
             string[] queryParts = query.Split(separatingStrings, StringSplitOptions.None);
 
-            where = queryParts[0];
-            if (queryParts.Length > 1)
-                order = "ORDER BY" + queryParts[1];
+            // Only the last ORDER BY is the query's own; an earlier one, e.g. in a subquery, stays
+            // in place.
+            int last = queryParts.Length - 1;
+            where = last > 0 ? query.Substring(0, query.Length - queryParts[last].Length - "ORDER BY".Length) : query;
+            if (last > 0)
+                order = "ORDER BY" + queryParts[last];
             // "WHERE" is matched case-sensitively. Without it, the filter must bring its own
             // WHERE. For example, "…WHERE a=1 ORDER BY b" with "c=2" gives "…WHERE a=1  AND
             // c=2\nORDER BY b".
