@@ -54,6 +54,9 @@ namespace Tests
                     Ui.Find<TextEdit>(f, "txtNazwa").Text = "Usługa";
                     Ui.Find<CheckEdit>(f, "ceZapisz").Checked = false;
                     Ui.Find<SpinEdit>(f, "seIlosc").Value = 2;
+                    // Without a rate, e.g. an empty rate list, a typed price derives nothing.
+                    Ui.Find<LookUpEdit>(f, "lueStawkaVat").EditValue = null;
+                    Ui.Find<SpinEdit>(f, "seCenaNetto").Value = 5m;
                     Ui.Find<SpinEdit>(f, "seCenaNetto").Value = 99.99m;
                     Ui.Find<LookUpEdit>(f, "lueStawkaVat").EditValue = vat8;
                     brutto = Ui.Find<SpinEdit>(f, "seCenaBrutto").Value;

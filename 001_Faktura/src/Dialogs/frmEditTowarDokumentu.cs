@@ -136,7 +136,7 @@ namespace Faktura.Dialogs
 
         /// <summary>
         /// Totals are recalculated before the fields are copied back, so the bound line gets values
-        /// that match the current inputs. Calculate needs a VAT rate to be selected.
+        /// that match the current inputs; without a VAT rate they stay as they are.
         /// </summary>
         protected override void Accept()
         {
@@ -219,10 +219,11 @@ namespace Faktura.Dialogs
 
         /// <summary>
         /// Recomputes the discounted prices and the totals from the net price, discount, rate and
-        /// quantity. It needs a selected StawkaVat because the cast fails on null.
+        /// quantity. Without a selected StawkaVat (an empty rate list) nothing is recomputed.
         /// </summary>
         private void Calculate()
         {
+            if (lueStawkaVat.EditValue == null) return;
             decimal cenaNetto = seCenaNetto.Value;
             decimal rabat = seRabat.Value * 100;
             int vat = ((StawkaVat)lueStawkaVat.EditValue).Wartosc;
@@ -277,6 +278,7 @@ namespace Faktura.Dialogs
         /// </summary>
         private void seCenaNetto_ValueChanged(object sender, EventArgs e)
         {
+            if (lueStawkaVat.EditValue == null) return;
             decimal cenaNetto = seCenaNetto.Value;
             decimal rabat = seRabat.Value * 100;
             int vat = ((StawkaVat)lueStawkaVat.EditValue).Wartosc;
@@ -327,6 +329,7 @@ namespace Faktura.Dialogs
         /// </summary>
         private void seCenaBrutto_ValueChanged(object sender, EventArgs e)
         {
+            if (lueStawkaVat.EditValue == null) return;
             decimal cenaBrutto = seCenaBrutto.Value;
             int vat = ((StawkaVat)lueStawkaVat.EditValue).Wartosc;
 
