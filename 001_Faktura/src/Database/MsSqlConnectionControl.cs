@@ -356,8 +356,7 @@ namespace Faktura.Database
                 exception = ex;
                 DatabaseState = "Błędny";
                 btnDetails.Visible = true;
-                int ecode = ex.Number;
-                switch (ecode)
+                switch (ex.Number)
                 {
                     //nie znaleziono bazy danych
                     case 4060:
