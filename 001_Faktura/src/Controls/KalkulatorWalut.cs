@@ -130,7 +130,7 @@ namespace Faktura.Controls
             this.txtKwota.TabIndex = 7;
             this.txtKwota.ToolTip = "Wartość dokumentu Brutto";
             this.txtKwota.Value = 0M;
-            this.txtKwota.TextChanged += new EventHandler(this.txtRazem_TextChanged);
+            this.txtKwota.TextChanged += new EventHandler(this.txtKwota_TextChanged);
             this.labelControl4.Location = new Point(5, 0x47);
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Size = new Size(0x22, 13);
@@ -182,24 +182,24 @@ namespace Faktura.Controls
         {
             // Called on both amount and currency changes, so the result always matches both
             // inputs.
-            decimal num = this.txtKwota.Value;
-            decimal num2 = 0M;
+            decimal kwota = this.txtKwota.Value;
+            decimal kurs = 0M;
             // With no currency chosen the rate is 0, so the result is 0.
             if (this.lueKursy.EditValue != null)
             {
                 // EditValue holds the KursWaluty object itself, because the setter assigns list
                 // items directly.
-                num2 = ((KursWaluty)this.lueKursy.EditValue).KursSredni;
+                kurs = ((KursWaluty)this.lueKursy.EditValue).KursSredni;
             }
-            decimal d = num * num2;
+            decimal wynik = kwota * kurs;
             // For example, 12.5 at rate 4.3211 gives 54.01375, which becomes 54.01.
-            d = Generic.Tools.Math.Round(d, 2);
+            wynik = Generic.Tools.Math.Round(wynik, 2);
             // Formatted in the current culture. The copy button puts this exact text on the
             // clipboard.
-            this.txtWynik.Text = d.ToString();
+            this.txtWynik.Text = wynik.ToString();
         }
 
-        private void txtRazem_TextChanged(object sender, EventArgs e)
+        private void txtKwota_TextChanged(object sender, EventArgs e)
         {
             this.Przelicz();
         }
