@@ -96,17 +96,17 @@ namespace Faktura.Controls
             // part that is not one of the tags leaves that combo's selection unchanged.
             set
             {
-                string s
-     , s1
-     , s2
-     , s3
-     , s4;
-                SzablonNumeracjiDokumentuHelper.Items(out s, out s1, out s2, out s3, out s4, value);
-                Pierwszy = s;
-                Drugi = s1;
-                Trzeci = s2;
-                Czwarty = s3;
-                Piaty = s4;
+                string pierwszy
+     , drugi
+     , trzeci
+     , czwarty
+     , piaty;
+                SzablonNumeracjiDokumentuHelper.Items(out pierwszy, out drugi, out trzeci, out czwarty, out piaty, value);
+                Pierwszy = pierwszy;
+                Drugi = drugi;
+                Trzeci = trzeci;
+                Czwarty = czwarty;
+                Piaty = piaty;
             }
         }
 
@@ -183,7 +183,6 @@ namespace Faktura.Controls
 
         private string GetNumerPelnySample()
         {
-            string result = "";
             DateTime dataWystawienia = DateTime.Now;
             // Fixed sample number and the current date stand in for real values; only the preview
             // label uses them.
@@ -198,9 +197,7 @@ namespace Faktura.Controls
             string czwarty = cbCzlonCzwarty.SelectedItem.ToString();
             string piaty = cbCzlonPiaty.SelectedItem.ToString();
 
-            string numerPelny = SzablonNumeracjiDokumentuHelper.GetNumerPelny(pierwszy, drugi, trzeci, czwarty, piaty, symbol, numerDok, dataWystawienia);
-            result = numerPelny;
-            return result;
+            return SzablonNumeracjiDokumentuHelper.GetNumerPelny(pierwszy, drugi, trzeci, czwarty, piaty, symbol, numerDok, dataWystawienia);
         }
 
 
