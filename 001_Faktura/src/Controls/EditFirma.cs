@@ -93,16 +93,16 @@ namespace Faktura.Controls
                     // ...\Faktura 365\logo.png.
                     selPath = string.Format(selPath, System.IO.Path.GetFileName(dialog.FileName));
                     path = selPath;
-                    Image image1;
+                    Image scaled;
                     using (Image image = Image.FromFile(dialog.FileName))
                     {
                         // The scaled copy is what gets saved, and the returned path points to that
                         // copy, not to the original file.
-                        image1 = ImageScale.ScaleImage(image, 250, 200);
+                        scaled = ImageScale.ScaleImage(image, 250, 200);
                     }
                     // The source is closed first, so the stored copy itself may be chosen again.
-                    using (image1)
-                        image1.Save(selPath);
+                    using (scaled)
+                        scaled.Save(selPath);
                 }
             }
             return path;
