@@ -226,7 +226,7 @@ namespace Faktura.Controls
         public Int32 Numer
         {
             get { return (Int32)seNumer.Value; }
-            set { seNumer.Value = (Decimal)value; }
+            set { seNumer.Value = value; }
         }
 
         public String Odebral
