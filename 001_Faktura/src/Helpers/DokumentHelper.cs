@@ -287,8 +287,6 @@ namespace Faktura.Helpers
         /// </summary>
         private static bool IsRabat(Dokument doc)
         {
-            bool isRabat = false;
-
             foreach (var item in doc.TowaryDokumentu)
             {
                 if (item.Rabat > 0 && item.Rabat != null)
@@ -297,7 +295,7 @@ namespace Faktura.Helpers
                 }
             }
 
-            return isRabat;
+            return false;
         }
 
         /// <summary>
@@ -306,7 +304,6 @@ namespace Faktura.Helpers
         /// </summary>
         private static bool IsPkwiu(Dokument doc)
         {
-            bool isPkwiu = false;
             foreach (var item in doc.TowaryDokumentu)
             {
                 if (item.Pkwiu != "")
@@ -314,7 +311,7 @@ namespace Faktura.Helpers
                     return true;
                 }
             }
-            return isPkwiu;
+            return false;
         }
 
         /// <summary>
@@ -487,10 +484,7 @@ namespace Faktura.Helpers
             // The footer ships beside the converter; the Printer reads it from the application data folder.
             File.Copy(Path.Combine(path, @"wkhtmltopdf\default_footer.html"), Path.Combine(Faktura.Core.Settings.AppDataPath.Folder, "default_footer.html"), true);
 
-            // The cast relies on GetResource returning a Dictionary instance, which the code above
-            // always does.
-            Dictionary<string, string> resource = (Dictionary<string, string>)DokumentHelper.GetResource(doc, att);
-            print.Resource = resource;
+            print.Resource = DokumentHelper.GetResource(doc, att);
             print.CreatePdf(pdfPath, htmlPath);
         }
 
