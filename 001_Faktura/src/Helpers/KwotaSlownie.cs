@@ -11,7 +11,7 @@ namespace Faktura.Helpers
 		{
 			// A negative amount, e.g. a correction, is the amount in words after "minus".
 			if (x < 0) return "minus " + ToSlownie(-x);
-			decimal temp2 = x;
+			decimal reszta = x;
 			string zapis = "";
 
 
@@ -19,19 +19,19 @@ namespace Faktura.Helpers
 			if (x >= 1000000)//Wyrazenie skladowe miliony
 			{
 				zapis += wyrazskładowy(x / 1000000) + milionOdmiana(x / 1000000);
-				temp2 = (x % 10000);
+				reszta = (x % 10000);
 			}
 
 			if (x >= 1000000)
 			{
-				string temp = x.ToString();
+				string tekst = x.ToString();
 
-				decimal temp0 = 0;
-				if (x < 10000000) { temp0 = decimal.Parse(temp.Substring(1)); }
-				else if (x >= 10000000 && x < 100000000) { temp0 = decimal.Parse(temp.Substring(2)); }
-				else { temp0 = decimal.Parse(temp.Substring(3)); }
+				decimal bezMilionow = 0;
+				if (x < 10000000) { bezMilionow = decimal.Parse(tekst.Substring(1)); }
+				else if (x >= 10000000 && x < 100000000) { bezMilionow = decimal.Parse(tekst.Substring(2)); }
+				else { bezMilionow = decimal.Parse(tekst.Substring(3)); }
 
-				x = temp0;
+				x = bezMilionow;
 
 			}
 
@@ -40,19 +40,17 @@ namespace Faktura.Helpers
 			if (x >= 1000)//Wyrażenie składowe tyśiące
 			{
 
-				string m = wyrazskładowy(x / 1000);
-				string n = tysiącOdmiana(x / 1000);
-				zapis += m + n;
+				zapis += wyrazskładowy(x / 1000) + tysiącOdmiana(x / 1000);
 				// The remainder below one thousand, 234.56 for 1234.56, goes on to the hundreds
 				// step and the grosze.
-				temp2 = x % 1000;
+				reszta = x % 1000;
 			}
 
 
 
 
 
-			zapis += wyrazskładowy(temp2);
+			zapis += wyrazskładowy(reszta);
 
 			// Nothing written yet means the whole part is zero, so it is spelled out here.
 			if (zapis.Length == 0)
@@ -64,12 +62,12 @@ namespace Faktura.Helpers
 
 			// Whole grosze turn into a number from 0 to 99, 56 for 0.56. When it is 0 the word
 			// "zero" is written.
-			if ((temp2 % 1 * 100) == 0)
+			if ((reszta % 1 * 100) == 0)
 			{
 				zapis += "zero ";
 			}
 
-			zapis += wyrazskładowy(temp2 % 1 * 100) + "gr.";
+			zapis += wyrazskładowy(reszta % 1 * 100) + "gr.";
 
 
 
@@ -81,29 +79,29 @@ namespace Faktura.Helpers
 
 		private static string wyrazskładowy(decimal wartość)
 		{
-			string temp0 = "";
+			string zapis = "";
 			// The cast drops the fraction. Callers pass values from 0 to 999.
 			int liczba = (int)wartość;
 
 			if (liczba >= 100)
 			{
-				temp0 += słownie100(liczba);
+				zapis += słownie100(liczba);
 			}
 			if (liczba >= 20)
 			{
 				// Tens word, only for 20 and above.
-				temp0 += słownie10((liczba % 100) / 10);
+				zapis += słownie10((liczba % 100) / 10);
 			}
 			// The ones word is skipped for 10–19, which słownie1 writes as a single word.
 			if (liczba >= 1 & !((liczba % 100) / 10 == 1))
 			{
-				temp0 += słownie(liczba % 10);
+				zapis += słownie(liczba % 10);
 			}
 			if (liczba % 100 >= 10 & liczba % 100 <= 19)
 			{
-				temp0 += słownie1(liczba % 100);
+				zapis += słownie1(liczba % 100);
 			}
-			return temp0;
+			return zapis;
 		}
 
 		/// <summary>
@@ -113,31 +111,31 @@ namespace Faktura.Helpers
 		private static string tysiącOdmiana(decimal x)
 		{
 			string temp = "";
-			int ta = (int)x;
-			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta / 10 == 0)
+			int liczba = (int)x;
+			if (liczba % 100 % 10 == 1 & !(liczba % 100 / 10 == 1) & liczba / 10 == 0)
 			{
 				temp += "tysiąc ";
 			}
-			if (ta % 100 % 10 >= 2 & ta % 100 % 10 <= 4 & !(ta % 100 / 10 == 1))
+			if (liczba % 100 % 10 >= 2 & liczba % 100 % 10 <= 4 & !(liczba % 100 / 10 == 1))
 			{
 				temp += "tysiące ";
 			}
 
-			if (ta % 100 % 10 >= 5 & ta % 100 % 10 <= 9 & !(ta % 100 / 10 == 1))
+			if (liczba % 100 % 10 >= 5 & liczba % 100 % 10 <= 9 & !(liczba % 100 / 10 == 1))
 			{
 				temp += "tysięcy ";
 			}
-			if (ta % 100 % 10 == 0 & !(ta % 100 / 10 == 1))
-			{
-				temp += "tysięcy ";
-			}
-
-			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta / 10 >= 2)
+			if (liczba % 100 % 10 == 0 & !(liczba % 100 / 10 == 1))
 			{
 				temp += "tysięcy ";
 			}
 
-			if (ta % 100 / 10 == 1)
+			if (liczba % 100 % 10 == 1 & !(liczba % 100 / 10 == 1) & liczba / 10 >= 2)
+			{
+				temp += "tysięcy ";
+			}
+
+			if (liczba % 100 / 10 == 1)
 			{
 				temp += "tysięcy ";
 			}
@@ -151,28 +149,28 @@ namespace Faktura.Helpers
 		private static string milionOdmiana(decimal x)
 		{
 			string temp = "";
-			int ta = (int)x;
-			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta / 10 == 0)
+			int liczba = (int)x;
+			if (liczba % 100 % 10 == 1 & !(liczba % 100 / 10 == 1) & liczba / 10 == 0)
 			{
 				temp += "milion ";
 			}
-			if (ta % 100 % 10 >= 2 & ta % 100 % 10 <= 4 & !(ta % 100 / 10 == 1))
+			if (liczba % 100 % 10 >= 2 & liczba % 100 % 10 <= 4 & !(liczba % 100 / 10 == 1))
 			{
 				temp += "miliony ";
 			}
-			if (ta % 100 % 10 >= 5 & ta % 100 % 10 <= 9 & !(ta % 100 / 10 == 1))
+			if (liczba % 100 % 10 >= 5 & liczba % 100 % 10 <= 9 & !(liczba % 100 / 10 == 1))
 			{
 				temp += "milionów ";
 			}
-			if (ta % 100 % 10 == 0 & !(ta % 100 / 10 == 1))
+			if (liczba % 100 % 10 == 0 & !(liczba % 100 / 10 == 1))
 			{
 				temp += "milionów ";
 			}
-			if (ta % 100 % 10 == 1 & !(ta % 100 / 10 == 1) & ta / 10 >= 2)
+			if (liczba % 100 % 10 == 1 & !(liczba % 100 / 10 == 1) & liczba / 10 >= 2)
 			{
 				temp += "milionów ";
 			}
-			if (ta % 100 / 10 == 1)
+			if (liczba % 100 / 10 == 1)
 			{
 				temp += "milionów ";
 			}
@@ -183,8 +181,7 @@ namespace Faktura.Helpers
 		private static string słownie(int x)
 		{
 			string temp = " ";
-			int i = x;
-			switch (i)
+			switch (x)
 			{
 				case 1: temp = "jeden "; break;
 				case 2: temp = "dwa "; break;
@@ -204,8 +201,7 @@ namespace Faktura.Helpers
 		private static string słownie1(int x)
 		{
 			string temp = " ";
-			int i = x;
-			switch (i)
+			switch (x)
 			{
 				case 10: temp = "dziesięć "; break;
 				case 11: temp = "jedenaście "; break;
@@ -226,8 +222,7 @@ namespace Faktura.Helpers
 		{
 			string temp = " ";
 
-			int i = x;
-			switch (i)
+			switch (x)
 			{
 				case 2: temp = "dwadzieścia "; break;
 				case 3: temp = "trzydzieści "; break;
