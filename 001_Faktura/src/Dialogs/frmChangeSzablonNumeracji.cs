@@ -105,15 +105,15 @@ namespace Faktura.Dialogs
             {
                 return DialogResult.Ignore;
             }
-            DialogResult cancel = DialogResult.Cancel;
+            DialogResult result = DialogResult.Cancel;
             Cursor.Current = Cursors.WaitCursor;
-            using (frmEditSzablonNumeracjiDokumentu sadu = new frmEditSzablonNumeracjiDokumentu(entity, null))
+            using (frmEditSzablonNumeracjiDokumentu frm = new frmEditSzablonNumeracjiDokumentu(entity, null))
             {
-                sadu.RodzajDokumentu = this.RodzajDokumentu;
-                cancel = sadu.ShowDialog(base.FindForm());
+                frm.RodzajDokumentu = this.RodzajDokumentu;
+                result = frm.ShowDialog(base.FindForm());
             }
             Cursor.Current = Cursors.Default;
-            return cancel;
+            return result;
         }
 
         private void InitializeComponent()

@@ -191,8 +191,8 @@ namespace Faktura.Dialogs
             var listSposobuPlatnosci = NHibernateSessionManager.GetCurrentSession().CreateCriteria<SposobPlatnosci>().List<SposobPlatnosci>();
             this.editDokument.InitEditors<SposobPlatnosci>(listSposobuPlatnosci);
 
-            var listSzablonowNumeracji = NHibernateSessionManager.GetCurrentSession().CreateCriteria<GrupaKontrahenta>().List<GrupaKontrahenta>();
-            this.editDokument.InitEditors<GrupaKontrahenta>(listSzablonowNumeracji);
+            var listGrupKontrahentow = NHibernateSessionManager.GetCurrentSession().CreateCriteria<GrupaKontrahenta>().List<GrupaKontrahenta>();
+            this.editDokument.InitEditors<GrupaKontrahenta>(listGrupKontrahentow);
 
             this.editDokument.Rodzaj = dokument.Rodzaj;
             this.editDokument.SzablonNumeracji = this.dokument.SzablonNumeracji;

@@ -266,7 +266,7 @@ namespace Faktura.Dialogs
             Calculate();
         }
 
-        private void ceRabat_ValueChanged(object sender, EventArgs e)
+        private void seRabat_ValueChanged(object sender, EventArgs e)
         {
             Calculate();
         }
@@ -748,7 +748,7 @@ namespace Faktura.Dialogs
             this.seRabat.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.seRabat.Size = new System.Drawing.Size(100, 20);
             this.seRabat.TabIndex = 45;
-            this.seRabat.ValueChanged += new System.EventHandler(this.ceRabat_ValueChanged);
+            this.seRabat.ValueChanged += new System.EventHandler(this.seRabat_ValueChanged);
             // 
             // seCenaNettoRabat
             // 
