@@ -27,8 +27,7 @@ namespace Faktura.Dialogs
 
             if (!DesignMode)
             {
-                var list = (IList<KursWaluty>)(sender as GridView).GridControl.DataSource;
-                kalkulatorWalut1.KursyWalut = list;
+                kalkulatorWalut1.KursyWalut = (IList<KursWaluty>)(sender as GridView).GridControl.DataSource;
             }
         }
 

@@ -136,8 +136,7 @@ namespace Faktura.Dialogs
                 // The first pressed template in ribbon order wins.
                 if (link.Item.Down)
                 {
-                    SzablonWydruku szablon = (SzablonWydruku)link.Item.Tag;
-                    result = szablon;
+                    result = (SzablonWydruku)link.Item.Tag;
                     
                     break;
                 }
