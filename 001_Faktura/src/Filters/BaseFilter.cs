@@ -48,26 +48,26 @@ namespace Faktura.Filters
             add
             {
                 FilterEventHandler oldHandler;
-                FilterEventHandler d;
+                FilterEventHandler currentHandler;
                 // Retry until no other thread swapped the delegate between the read and the
                 // exchange, so concurrent subscriptions are not lost.
                 do
                 {
                     oldHandler = filterChanged;
-                    FilterEventHandler value2 = (FilterEventHandler) Delegate.Combine(oldHandler, value);
-                    d = Interlocked.CompareExchange(ref filterChanged, value2, oldHandler);
-                } while (d != oldHandler);
+                    FilterEventHandler newHandler = (FilterEventHandler) Delegate.Combine(oldHandler, value);
+                    currentHandler = Interlocked.CompareExchange(ref filterChanged, newHandler, oldHandler);
+                } while (currentHandler != oldHandler);
             }
             remove
             {
                 FilterEventHandler oldHandler;
-                FilterEventHandler d;
+                FilterEventHandler currentHandler;
                 do
                 {
                     oldHandler = filterChanged;
-                    FilterEventHandler value2 = (FilterEventHandler) Delegate.Remove(oldHandler, value);
-                    d = Interlocked.CompareExchange(ref filterChanged, value2, oldHandler);
-                } while (d != oldHandler);
+                    FilterEventHandler newHandler = (FilterEventHandler) Delegate.Remove(oldHandler, value);
+                    currentHandler = Interlocked.CompareExchange(ref filterChanged, newHandler, oldHandler);
+                } while (currentHandler != oldHandler);
             }
         }
 
