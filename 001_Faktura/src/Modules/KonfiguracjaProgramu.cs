@@ -32,37 +32,37 @@ namespace Faktura.Modules
             column.VisibleIndex = 0;
             column.Visible = true;
 
-            SettingsNodeTagObject obj = new SettingsNodeTagObject();
+            SettingsNodeTagObject nodeTag;
             // Group nodes like this one carry a null tag, so they have no view, description or
             // settings of their own.
             var parentNode = settingsControl.AppendNode(new object[] { "Baza danych" }, null, null);
-            obj = new SettingsNodeTagObject();
-            obj.NodeName = "Ogólne";
-            obj.NodeDescription = "Ustawienia podstawowe";
-            obj.NodeView = new BazaDanychOgolne();
-            settingsModules.Add(obj.NodeView);
-            settingsControl.AppendNode(new object[] { obj.NodeName }, parentNode, obj);
+            nodeTag = new SettingsNodeTagObject();
+            nodeTag.NodeName = "Ogólne";
+            nodeTag.NodeDescription = "Ustawienia podstawowe";
+            nodeTag.NodeView = new BazaDanychOgolne();
+            settingsModules.Add(nodeTag.NodeView);
+            settingsControl.AppendNode(new object[] { nodeTag.NodeName }, parentNode, nodeTag);
 
-            obj = new SettingsNodeTagObject();
-            obj.NodeName = "Baza lokalna (MSSQL Compact)";
-            obj.NodeDescription = "Ustawienia lokalnej bazy danych MSSQL Compact";
-            obj.NodeView = new BazaDanychMsSqlCompact();
-            settingsModules.Add(obj.NodeView);
-            settingsControl.AppendNode(new object[] { obj.NodeName }, parentNode, obj);
+            nodeTag = new SettingsNodeTagObject();
+            nodeTag.NodeName = "Baza lokalna (MSSQL Compact)";
+            nodeTag.NodeDescription = "Ustawienia lokalnej bazy danych MSSQL Compact";
+            nodeTag.NodeView = new BazaDanychMsSqlCompact();
+            settingsModules.Add(nodeTag.NodeView);
+            settingsControl.AppendNode(new object[] { nodeTag.NodeName }, parentNode, nodeTag);
 
-            obj = new SettingsNodeTagObject();
-            obj.NodeName = "Praca w sieci (MSSQL)";
-            obj.NodeDescription = "Ustawienia bazy danych MSSQL";
-            obj.NodeView = new BazaDanychMsSql();
-            settingsModules.Add(obj.NodeView);
-            settingsControl.AppendNode(new object[] { obj.NodeName }, parentNode, obj);
+            nodeTag = new SettingsNodeTagObject();
+            nodeTag.NodeName = "Praca w sieci (MSSQL)";
+            nodeTag.NodeDescription = "Ustawienia bazy danych MSSQL";
+            nodeTag.NodeView = new BazaDanychMsSql();
+            settingsModules.Add(nodeTag.NodeView);
+            settingsControl.AppendNode(new object[] { nodeTag.NodeName }, parentNode, nodeTag);
 
-            obj = new SettingsNodeTagObject();
-            obj.NodeName = "Baza danych w internecie (MySQL)";
-            obj.NodeDescription = "Ustawienia bazy danych MySQL";
-            obj.NodeView = new BazaDanychMySql();
-            settingsModules.Add(obj.NodeView);
-            settingsControl.AppendNode(new object[] { obj.NodeName }, parentNode, obj);
+            nodeTag = new SettingsNodeTagObject();
+            nodeTag.NodeName = "Baza danych w internecie (MySQL)";
+            nodeTag.NodeDescription = "Ustawienia bazy danych MySQL";
+            nodeTag.NodeView = new BazaDanychMySql();
+            settingsModules.Add(nodeTag.NodeView);
+            settingsControl.AppendNode(new object[] { nodeTag.NodeName }, parentNode, nodeTag);
 
             // The Program and Handel pages are built only when the database connection is valid.
             // Without a connection the tree holds just the database pages, so only those are
@@ -70,62 +70,62 @@ namespace Faktura.Modules
             if (Business.NHibernateSessionManager.IsConnectionValid())
             {   
                 parentNode = settingsControl.AppendNode(new object[] { "Program" }, null, null);
-                obj = new SettingsNodeTagObject();
-                obj.NodeName = "Ogólne";
-                obj.NodeDescription = "Ogólne ustawienia programu";
-                obj.NodeView = new ProgramOgolne();
-                settingsModules.Add(obj.NodeView);
-                settingsControl.AppendNode(new object[] { obj.NodeName }, parentNode, obj);
+                nodeTag = new SettingsNodeTagObject();
+                nodeTag.NodeName = "Ogólne";
+                nodeTag.NodeDescription = "Ogólne ustawienia programu";
+                nodeTag.NodeView = new ProgramOgolne();
+                settingsModules.Add(nodeTag.NodeView);
+                settingsControl.AppendNode(new object[] { nodeTag.NodeName }, parentNode, nodeTag);
 
                 parentNode = settingsControl.AppendNode(new object[] { "Handel" }, null, null);
-                obj = new SettingsNodeTagObject();
-                obj.NodeName = "Ogólne";
-                obj.NodeDescription = "Ogólne ustawienia dokumentów handlowych";
-                obj.NodeView = new HandelOgolne();
-                settingsModules.Add(obj.NodeView);
-                settingsControl.AppendNode(new object[] { obj.NodeName }, parentNode, obj);
+                nodeTag = new SettingsNodeTagObject();
+                nodeTag.NodeName = "Ogólne";
+                nodeTag.NodeDescription = "Ogólne ustawienia dokumentów handlowych";
+                nodeTag.NodeView = new HandelOgolne();
+                settingsModules.Add(nodeTag.NodeView);
+                settingsControl.AppendNode(new object[] { nodeTag.NodeName }, parentNode, nodeTag);
 
-                obj = new SettingsNodeTagObject();
-                obj.NodeName = "Stawki VAT";
-                obj.NodeDescription = "Konfiguracja stawek VAT";
-                obj.NodeView = new StawkiVat();
-                settingsModules.Add(obj.NodeView);
-                settingsControl.AppendNode(new object[] { obj.NodeName }, parentNode, obj);
+                nodeTag = new SettingsNodeTagObject();
+                nodeTag.NodeName = "Stawki VAT";
+                nodeTag.NodeDescription = "Konfiguracja stawek VAT";
+                nodeTag.NodeView = new StawkiVat();
+                settingsModules.Add(nodeTag.NodeView);
+                settingsControl.AppendNode(new object[] { nodeTag.NodeName }, parentNode, nodeTag);
 
-                obj = new SettingsNodeTagObject();
-                obj.NodeName = "Jednostki miar";
-                obj.NodeDescription = "Konfiguracja jednostek miar";                
-                obj.NodeView = new JednostkiMiar();
-                settingsModules.Add(obj.NodeView);
-                settingsControl.AppendNode(new object[] { obj.NodeName }, parentNode, obj);
+                nodeTag = new SettingsNodeTagObject();
+                nodeTag.NodeName = "Jednostki miar";
+                nodeTag.NodeDescription = "Konfiguracja jednostek miar";                
+                nodeTag.NodeView = new JednostkiMiar();
+                settingsModules.Add(nodeTag.NodeView);
+                settingsControl.AppendNode(new object[] { nodeTag.NodeName }, parentNode, nodeTag);
 
-                obj = new SettingsNodeTagObject();
-                obj.NodeName = "Grupy towarów";
-                obj.NodeDescription = "Konfiguracja grup towarów";
-                obj.NodeView = new GrupyTowarow();
-                settingsModules.Add(obj.NodeView);
-                settingsControl.AppendNode(new object[] { obj.NodeName }, parentNode, obj);
+                nodeTag = new SettingsNodeTagObject();
+                nodeTag.NodeName = "Grupy towarów";
+                nodeTag.NodeDescription = "Konfiguracja grup towarów";
+                nodeTag.NodeView = new GrupyTowarow();
+                settingsModules.Add(nodeTag.NodeView);
+                settingsControl.AppendNode(new object[] { nodeTag.NodeName }, parentNode, nodeTag);
 
-                obj = new SettingsNodeTagObject();
-                obj.NodeName = "Grupy kontrahentów";
-                obj.NodeDescription = "Konfiguracja grup kontrahentów";
-                obj.NodeView = new GrupyKontrahentow();
-                settingsModules.Add(obj.NodeView);
-                settingsControl.AppendNode(new object[] { obj.NodeName }, parentNode, obj);
+                nodeTag = new SettingsNodeTagObject();
+                nodeTag.NodeName = "Grupy kontrahentów";
+                nodeTag.NodeDescription = "Konfiguracja grup kontrahentów";
+                nodeTag.NodeView = new GrupyKontrahentow();
+                settingsModules.Add(nodeTag.NodeView);
+                settingsControl.AppendNode(new object[] { nodeTag.NodeName }, parentNode, nodeTag);
 
-                obj = new SettingsNodeTagObject();
-                obj.NodeName = "Waluty";
-                obj.NodeDescription = "Lista dostępnych walut";
-                obj.NodeView = new Waluty();
-                settingsModules.Add(obj.NodeView);
-                settingsControl.AppendNode(new object[] { obj.NodeName }, parentNode, obj);
+                nodeTag = new SettingsNodeTagObject();
+                nodeTag.NodeName = "Waluty";
+                nodeTag.NodeDescription = "Lista dostępnych walut";
+                nodeTag.NodeView = new Waluty();
+                settingsModules.Add(nodeTag.NodeView);
+                settingsControl.AppendNode(new object[] { nodeTag.NodeName }, parentNode, nodeTag);
 
-                obj = new SettingsNodeTagObject();
-                obj.NodeName = "Sposoby płatności";
-                obj.NodeDescription = "Konfiguracja sposobów płatności";
-                obj.NodeView = new SposobyPlatnosci();
-                settingsModules.Add(obj.NodeView);
-                settingsControl.AppendNode(new object[] { obj.NodeName }, parentNode, obj);
+                nodeTag = new SettingsNodeTagObject();
+                nodeTag.NodeName = "Sposoby płatności";
+                nodeTag.NodeDescription = "Konfiguracja sposobów płatności";
+                nodeTag.NodeView = new SposobyPlatnosci();
+                settingsModules.Add(nodeTag.NodeView);
+                settingsControl.AppendNode(new object[] { nodeTag.NodeName }, parentNode, nodeTag);
             }
 
             // Initialize runs after every node is appended, so it sees the whole tree, including
