@@ -76,9 +76,7 @@ namespace Faktura.Filters
         /// </summary>
         public virtual string GetFilter()
         {
-            string filter = "";
-
-            return filter;
+            return "";
         }
 
         /// <summary>

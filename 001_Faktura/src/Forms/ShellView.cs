@@ -95,8 +95,6 @@ namespace Faktura.Forms
             wsh.CheckUpdateService.CheckUpdateCompleted -= CheckUpdateService_CheckUpdateCompleted;
             wsh.CheckUpdateService.CheckUpdateCompleted += CheckUpdateService_CheckUpdateCompleted;
 
-            System.Version version = About.AssemblyVersion;
-
             wsh.CheckUpdate(About.AssemblyVersion, "2", noUpdateMessage);
         }
 
@@ -364,8 +362,7 @@ namespace Faktura.Forms
         public void SetText(string text)
         {
             string caption = "Faktura 365";
-            string newText = string.Format("[{0}] {1}", text, caption);
-            this.Text = newText;
+            this.Text = string.Format("[{0}] {1}", text, caption);
         }
 
 
