@@ -108,7 +108,7 @@ namespace OBRODOR.Dev.UI.Controls
             navigation.OptionsView.ShowVertLines = false;
             navigation.Size = new Size(248, 353);
             navigation.TabIndex = 0;
-            navigation.FocusedNodeChanged += new FocusedNodeChangedEventHandler(settings_FocusedNodeChanged);
+            navigation.FocusedNodeChanged += new FocusedNodeChangedEventHandler(navigation_FocusedNodeChanged);
 
             panelView.BorderStyle = BorderStyles.NoBorder;
             panelView.Dock = DockStyle.Fill;
@@ -160,7 +160,7 @@ namespace OBRODOR.Dev.UI.Controls
         /// </summary>
         public void Initialize()
         {
-            settings_FocusedNodeChanged(navigation, new FocusedNodeChangedEventArgs(navigation.Nodes[0], navigation.Nodes[0]));
+            navigation_FocusedNodeChanged(navigation, new FocusedNodeChangedEventArgs(navigation.Nodes[0], navigation.Nodes[0]));
         }
 
         public void LoadSettings()
@@ -190,10 +190,10 @@ namespace OBRODOR.Dev.UI.Controls
             }
         }
 
-        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, SettingsNodeTagObject obj)
+        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, SettingsNodeTagObject tag)
         {
             TreeListNode node = navigation.AppendNode(nodeData, parentNode);
-            node.Tag = obj;
+            node.Tag = tag;
 
             nodes.Add(node);
 
@@ -204,7 +204,7 @@ namespace OBRODOR.Dev.UI.Controls
 
         #region Events
 
-        private void settings_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
+        private void navigation_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
         {
             SettingsNodeTagObject tag;
 
@@ -260,9 +260,9 @@ namespace OBRODOR.Dev.UI.Controls
             }
         }
 
-        private TreeListNode FindNode(SettingsNodeTagObject s)
+        private TreeListNode FindNode(SettingsNodeTagObject tag)
         {
-            return navigation.FindNode(c => c.Tag as SettingsNodeTagObject != null && (SettingsNodeTagObject)c.Tag == s);
+            return navigation.FindNode(c => c.Tag as SettingsNodeTagObject != null && (SettingsNodeTagObject)c.Tag == tag);
         }
 
         private void gridView_RowCellClick(object sender, RowCellClickEventArgs e)
