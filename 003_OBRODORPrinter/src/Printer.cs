@@ -53,32 +53,32 @@ namespace OBRODOR.Printer
                 tw.WriteLine(this.HtmlResult);
             }
 
-            var procStartInfo = new Process();
+            var process = new Process();
             if (AllowFooter)
             {
-            procStartInfo.StartInfo.FileName = PrintEnginePath;
+            process.StartInfo.FileName = PrintEnginePath;
                 // The footer file is read from the current user's application data folder; the
                 // converter, not this method, must find it there.
                 string footerTemplatePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), String.Format("TortaVo\\Faktura 365\\default_footer.html"));
 
                 // PageSize is passed by its enum name, except C5, which the converter knows as
                 // C5E.
-                procStartInfo.StartInfo.Arguments =
+                process.StartInfo.Arguments =
                     string.Format("--disable-smart-shrinking --page-size {3} --footer-html {2} --margin-bottom 10 --margin-left 0 --margin-right 0 --margin-top 10 \"{0}\" \"{1}\"", htmlPath, this.PdfPath, "\"" + footerTemplatePath + "\"", this.PageSize == PdfPageSize.C5 ? "C5E" : this.PageSize.ToString());
             }
             else
             {
-                procStartInfo.StartInfo.FileName = this.PrintEnginePath;
+                process.StartInfo.FileName = this.PrintEnginePath;
                 // Without a footer, Attributes is passed through as raw converter options ahead of
                 // the two quoted paths.
-                procStartInfo.StartInfo.Arguments = string.Format("{2} \"{0}\" \"{1}\"", htmlPath, this.PdfPath, Attributes);
+                process.StartInfo.Arguments = string.Format("{2} \"{0}\" \"{1}\"", htmlPath, this.PdfPath, Attributes);
             }
 
-            procStartInfo.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-            procStartInfo.Start();
+            process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+            process.Start();
             // Blocks until the converter exits, so the PDF is complete before CreatePdf returns.
-            procStartInfo.WaitForExit();
-            procStartInfo.Close();
+            process.WaitForExit();
+            process.Close();
         }
 
         public void CreatePdf(string pdfPath, string htmlTemplate, string htmlPath)
