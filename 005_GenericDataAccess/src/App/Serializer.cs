@@ -34,13 +34,11 @@ namespace Generic.DataAccess.App
         /// <returns>Obiekt sparowy do Xml-a</returns>
         public static object DeserializeStringToObject(string xml, Type pTyp)
         {
-            object rData;
             XmlSerializer serializer = new XmlSerializer(pTyp);
             StringReader sr = new StringReader(xml);
             // Malformed XML or a root element that does not match pTyp throws
             // InvalidOperationException. The caller casts the result.
-            rData = serializer.Deserialize(sr);
-            return rData;
+            return serializer.Deserialize(sr);
         }
     }
 }

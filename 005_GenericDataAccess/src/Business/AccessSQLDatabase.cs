@@ -127,7 +127,6 @@ namespace Generic.DataAccess.Business
 
         protected internal override string ComputeConnectionString()
         {
-            string credential = string.Empty;
             // Only the file path and password are used. The Jet 4.0 provider requires a 32-bit
             // process.
             // The builder quotes a path or password that holds ";" or quotes.
@@ -135,8 +134,7 @@ namespace Generic.DataAccess.Business
             builder["Provider"] = "Microsoft.Jet.OLEDB.4.0";
             builder["Data Source"] = DatabaseName;
             builder["Jet OLEDB:Database Password"] = Password;
-            credential = builder.ConnectionString;
-            return credential;
+            return builder.ConnectionString;
         }
 
         protected internal override string GetServerVersion(System.Data.IDbConnection connection)
