@@ -94,7 +94,7 @@ namespace Generic.DataAccess.Business
 
 		#region Events
 		#region PropertyChanged
-		private PropertyChangedEventHandler PropertyChangedEvent;
+		private PropertyChangedEventHandler propertyChanged;
 
 		/// <summary>
 		/// Modyfikacja stanu obiektu bazy danych
@@ -105,7 +105,7 @@ namespace Generic.DataAccess.Business
 			{
 				// Delegates are immutable, so each pass builds a new combined list from a snapshot
 				// rather than changing the stored one.
-				PropertyChangedEventHandler handler = PropertyChangedEvent;
+				PropertyChangedEventHandler handler = propertyChanged;
 				PropertyChangedEventHandler curHandler;
 				do
 				{
@@ -114,12 +114,12 @@ namespace Generic.DataAccess.Business
 					// CompareExchange stores newHandler only if the field still holds curHandler.
 					// Otherwise it returns the value another thread wrote, and the loop rebuilds
 					// from that value, so a concurrent subscribe is not lost.
-					handler = System.Threading.Interlocked.CompareExchange(ref PropertyChangedEvent, newHandler, curHandler);
+					handler = System.Threading.Interlocked.CompareExchange(ref propertyChanged, newHandler, curHandler);
 				} while (handler != curHandler);
 			}
 			remove
 			{
-				PropertyChangedEventHandler handler = PropertyChangedEvent;
+				PropertyChangedEventHandler handler = propertyChanged;
 				PropertyChangedEventHandler curHandler;
 				do
 				{
@@ -127,7 +127,7 @@ namespace Generic.DataAccess.Business
 					// Removing a handler that is not subscribed leaves the list unchanged, so the
 					// exchange succeeds and the loop ends.
 					PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)Delegate.Remove(curHandler, value);
-					handler = System.Threading.Interlocked.CompareExchange(ref PropertyChangedEvent, newHandler, curHandler);
+					handler = System.Threading.Interlocked.CompareExchange(ref propertyChanged, newHandler, curHandler);
 				} while (handler != curHandler);
 			}
 		}

@@ -298,13 +298,13 @@ namespace Generic.DataAccess.Business
             return result;
         }
 
-        public override int ExecuteNonQueryTransaction(System.Collections.IList iList)
+        public override int ExecuteNonQueryTransaction(System.Collections.IList queryList)
         {
             int result = 0;
             string query = "";
             // Statements are joined with no separator, so each must end with its own terminator:
             // "A;" and "B;" give "A;B;". An empty list gives an empty command text.
-            foreach (string str in iList)
+            foreach (string str in queryList)
             {
                 query += str;
             }
