@@ -30,7 +30,7 @@ namespace OBRODOR.Updates
             UpdateCheckWorkerDelegate caller = new UpdateCheckWorkerDelegate(UpdateCheckWorker);
             // The delegate itself is passed as the state object so the callback can call EndInvoke
             // on it.
-            caller.BeginInvoke(key, version, productId, showErrorMessage, new AsyncCallback(MyCallbackMethod), caller);
+            caller.BeginInvoke(key, version, productId, showErrorMessage, new AsyncCallback(UpdateCheckCallback), caller);
 
             return result;
         }
@@ -63,12 +63,12 @@ namespace OBRODOR.Updates
             return result;
         }
 
-        private void MyCallbackMethod(IAsyncResult iar)
+        private void UpdateCheckCallback(IAsyncResult iar)
         {
             UpdateCheckWorkerDelegate del = (UpdateCheckWorkerDelegate)iar.AsyncState;
-            string call = del.EndInvoke(iar);
+            string result = del.EndInvoke(iar);
 
-            OnCheckUpdateCompleted(call);
+            OnCheckUpdateCompleted(result);
         }
         public event CheckUpdateCompletedEventHandler CheckUpdateCompleted;
 
