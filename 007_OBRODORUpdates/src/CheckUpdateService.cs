@@ -23,8 +23,6 @@ namespace OBRODOR.Updates
         /// </summary>
         public string UpdateCheckAsync(string key, string version, string productId, bool showErrorMessage)
         {
-            string result = "";
-
             // Set before BeginInvoke so that IsBusy already reads true when this method returns.
             isBusy = true;
             UpdateCheckWorkerDelegate caller = new UpdateCheckWorkerDelegate(UpdateCheckWorker);
@@ -32,7 +30,7 @@ namespace OBRODOR.Updates
             // on it.
             caller.BeginInvoke(key, version, productId, showErrorMessage, new AsyncCallback(UpdateCheckCallback), caller);
 
-            return result;
+            return "";
         }
         public bool IsBusy
         {
