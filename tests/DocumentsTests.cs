@@ -289,7 +289,7 @@ namespace Tests
                         edit.Szablon = "[symbol][numer dokumentu][miesiąc][rok][--]";
                         Ui.Click(f, "buttonAccept");
                     });
-                    Ui.Click(lista, "btnDodajGrupe");
+                    Ui.Click(lista, "btnDodajSzablon");
                     Ui.Click(lista, "buttonAccept");
                 });
                 Ui.Click(frm, "btnSzablonNumeracji");

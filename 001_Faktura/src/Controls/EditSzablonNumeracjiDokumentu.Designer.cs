@@ -24,7 +24,7 @@ namespace Faktura.Controls
         private void InitializeComponent()
         {
             this.txtSymbol = new DevExpress.XtraEditors.TextEdit();
-            this.lblNip = new DevExpress.XtraEditors.LabelControl();
+            this.lblSymbol = new DevExpress.XtraEditors.LabelControl();
             this.ceNumeracjaComiesieczna = new DevExpress.XtraEditors.CheckEdit();
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
             this.lblNumer = new DevExpress.XtraEditors.LabelControl();
@@ -61,13 +61,13 @@ namespace Faktura.Controls
             this.txtSymbol.TabIndex = 2;
             this.txtSymbol.TextChanged += new EventHandler(txtSymbol_TextChanged);
             // 
-            // lblNip
+            // lblSymbol
             // 
-            this.lblNip.Location = new System.Drawing.Point(7, 6);
-            this.lblNip.Name = "lblNip";
-            this.lblNip.Size = new System.Drawing.Size(94, 13);
-            this.lblNip.TabIndex = 1;
-            this.lblNip.Text = "Symbol dokumentu:";
+            this.lblSymbol.Location = new System.Drawing.Point(7, 6);
+            this.lblSymbol.Name = "lblSymbol";
+            this.lblSymbol.Size = new System.Drawing.Size(94, 13);
+            this.lblSymbol.TabIndex = 1;
+            this.lblSymbol.Text = "Symbol dokumentu:";
             // 
             // ceNumeracjaComiesieczna
             // 
@@ -240,7 +240,7 @@ namespace Faktura.Controls
             this.Controls.Add(this.groupControl1);
             this.Controls.Add(this.ceNumeracjaComiesieczna);
             this.Controls.Add(this.txtSymbol);
-            this.Controls.Add(this.lblNip);
+            this.Controls.Add(this.lblSymbol);
             this.Name = "EditSzablonNumeracjiDokumentu";
             this.Size = new System.Drawing.Size(535, 227);
             ((System.ComponentModel.ISupportInitialize)(this.txtSymbol.Properties)).EndInit();
@@ -261,7 +261,7 @@ namespace Faktura.Controls
         #endregion
 
         private DevExpress.XtraEditors.TextEdit txtSymbol;
-        private DevExpress.XtraEditors.LabelControl lblNip;
+        private DevExpress.XtraEditors.LabelControl lblSymbol;
         private DevExpress.XtraEditors.CheckEdit ceNumeracjaComiesieczna;
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private DevExpress.XtraEditors.LabelControl labelControl1;

@@ -23,9 +23,9 @@ namespace Faktura.Database
         private DevExpress.XtraEditors.MemoEdit txtStanBazy;
         private DevExpress.XtraEditors.LabelControl labelControl3;
         private DevExpress.XtraEditors.TextEdit txtPassword;
-        private DevExpress.XtraEditors.LabelControl lblNazwaBazyDanych;
+        private DevExpress.XtraEditors.LabelControl lblHasloDostepu;
         private DevExpress.XtraEditors.TextEdit txtDatabase;
-        private DevExpress.XtraEditors.LabelControl lblNazwaSerwera;
+        private DevExpress.XtraEditors.LabelControl lblPlikBazyDanych;
 
         protected override void Dispose(bool disposing)
         {
@@ -43,9 +43,9 @@ namespace Faktura.Database
             this.txtStanBazy = new DevExpress.XtraEditors.MemoEdit();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.txtPassword = new DevExpress.XtraEditors.TextEdit();
-            this.lblNazwaBazyDanych = new DevExpress.XtraEditors.LabelControl();
+            this.lblHasloDostepu = new DevExpress.XtraEditors.LabelControl();
             this.txtDatabase = new DevExpress.XtraEditors.TextEdit();
-            this.lblNazwaSerwera = new DevExpress.XtraEditors.LabelControl();
+            this.lblPlikBazyDanych = new DevExpress.XtraEditors.LabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.txtStanBazy.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtPassword.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtDatabase.Properties)).BeginInit();
@@ -101,13 +101,13 @@ namespace Faktura.Database
             this.txtPassword.TabIndex = 29;
             this.txtPassword.ToolTip = "Hasło dostępu";
             // 
-            // lblNazwaBazyDanych
+            // lblHasloDostepu
             // 
-            this.lblNazwaBazyDanych.Location = new System.Drawing.Point(3, 29);
-            this.lblNazwaBazyDanych.Name = "lblNazwaBazyDanych";
-            this.lblNazwaBazyDanych.Size = new System.Drawing.Size(73, 13);
-            this.lblNazwaBazyDanych.TabIndex = 30;
-            this.lblNazwaBazyDanych.Text = "Hasło dostępu:";
+            this.lblHasloDostepu.Location = new System.Drawing.Point(3, 29);
+            this.lblHasloDostepu.Name = "lblHasloDostepu";
+            this.lblHasloDostepu.Size = new System.Drawing.Size(73, 13);
+            this.lblHasloDostepu.TabIndex = 30;
+            this.lblHasloDostepu.Text = "Hasło dostępu:";
             // 
             // txtDatabase
             // 
@@ -117,13 +117,13 @@ namespace Faktura.Database
             this.txtDatabase.TabIndex = 27;
             this.txtDatabase.ToolTip = "Plik bazy danych";
             // 
-            // lblNazwaSerwera
+            // lblPlikBazyDanych
             // 
-            this.lblNazwaSerwera.Location = new System.Drawing.Point(3, 6);
-            this.lblNazwaSerwera.Name = "lblNazwaSerwera";
-            this.lblNazwaSerwera.Size = new System.Drawing.Size(83, 13);
-            this.lblNazwaSerwera.TabIndex = 28;
-            this.lblNazwaSerwera.Text = "Plik bazy danych:";
+            this.lblPlikBazyDanych.Location = new System.Drawing.Point(3, 6);
+            this.lblPlikBazyDanych.Name = "lblPlikBazyDanych";
+            this.lblPlikBazyDanych.Size = new System.Drawing.Size(83, 13);
+            this.lblPlikBazyDanych.TabIndex = 28;
+            this.lblPlikBazyDanych.Text = "Plik bazy danych:";
             // 
             // MsSqlCompactConnectionControl
             // 
@@ -134,9 +134,9 @@ namespace Faktura.Database
             this.Controls.Add(this.txtStanBazy);
             this.Controls.Add(this.labelControl3);
             this.Controls.Add(this.txtPassword);
-            this.Controls.Add(this.lblNazwaBazyDanych);
+            this.Controls.Add(this.lblHasloDostepu);
             this.Controls.Add(this.txtDatabase);
-            this.Controls.Add(this.lblNazwaSerwera);
+            this.Controls.Add(this.lblPlikBazyDanych);
             this.Name = "MsSqlCompactConnectionControl";
             this.Size = new System.Drawing.Size(462, 121);
             ((System.ComponentModel.ISupportInitialize)(this.txtStanBazy.Properties)).EndInit();

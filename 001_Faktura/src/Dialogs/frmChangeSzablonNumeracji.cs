@@ -25,8 +25,8 @@ namespace Faktura.Dialogs
     {
         private IContainer components;
         private IList<SzablonNumeracjiDokumentu> source;
-        private SimpleButton btnDodajGrupe;
-        private SimpleButton btnEdytujGrupe;
+        private SimpleButton btnDodajSzablon;
+        private SimpleButton btnEdytujSzablon;
         private GridControl gridControl;
         private GridView gridView;
 
@@ -43,7 +43,7 @@ namespace Faktura.Dialogs
             this.gridView.Columns["NumeracjaComiesieczna"].FilterMode = ColumnFilterMode.DisplayText;
         }
 
-        private void btnDodajGrupe_Click(object sender, EventArgs e)
+        private void btnDodajSzablon_Click(object sender, EventArgs e)
         {
             SzablonNumeracjiDokumentu entity = new SzablonNumeracjiDokumentu();
             if (this.EditEntity(entity) == DialogResult.OK)
@@ -70,7 +70,7 @@ namespace Faktura.Dialogs
             }
         }
 
-        private void btnEdytujGrupe_Click(object sender, EventArgs e)
+        private void btnEdytujSzablon_Click(object sender, EventArgs e)
         {
             SzablonNumeracjiDokumentu entity = this.Szablon;
             if (this.EditEntity(entity) == DialogResult.OK)
@@ -118,8 +118,8 @@ namespace Faktura.Dialogs
 
         private void InitializeComponent()
         {
-            this.btnDodajGrupe = new SimpleButton();
-            this.btnEdytujGrupe = new SimpleButton();
+            this.btnDodajSzablon = new SimpleButton();
+            this.btnEdytujSzablon = new SimpleButton();
             this.gridControl = new GridControl();
             this.gridView = new GridView();
             this.mainPanel.BeginInit();
@@ -132,33 +132,33 @@ namespace Faktura.Dialogs
             base.SuspendLayout();
             this.mainPanel.Controls.Add(this.gridControl);
             this.mainPanel.Size = new Size(586, 265);
-            this.bottomPanel.Controls.Add(this.btnDodajGrupe);
-            this.bottomPanel.Controls.Add(this.btnEdytujGrupe);
+            this.bottomPanel.Controls.Add(this.btnDodajSzablon);
+            this.bottomPanel.Controls.Add(this.btnEdytujSzablon);
             this.bottomPanel.Location = new Point(2, 267);
             this.bottomPanel.Size = new Size(586, 64);
             this.bottomPanel.Controls.SetChildIndex(this.buttonAccept, 0);
             this.bottomPanel.Controls.SetChildIndex(this.buttonCancel, 0);
-            this.bottomPanel.Controls.SetChildIndex(this.btnEdytujGrupe, 0);
-            this.bottomPanel.Controls.SetChildIndex(this.btnDodajGrupe, 0);
+            this.bottomPanel.Controls.SetChildIndex(this.btnEdytujSzablon, 0);
+            this.bottomPanel.Controls.SetChildIndex(this.btnDodajSzablon, 0);
             this.buttonCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.buttonCancel.Location = new Point(509, 7);
             this.buttonAccept.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.buttonAccept.Location = new Point(431, 7);
             this.buttonAccept.Text = "Wybierz";
-            this.btnDodajGrupe.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.btnDodajGrupe.Location = new Point(431, 36);
-            this.btnDodajGrupe.Name = "btnDodajGrupe";
-            this.btnDodajGrupe.Size = new Size(74, 23);
-            this.btnDodajGrupe.TabIndex = 8;
-            this.btnDodajGrupe.Text = "Dodaj";
-            this.btnDodajGrupe.Click += new EventHandler(this.btnDodajGrupe_Click);
-            this.btnEdytujGrupe.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.btnEdytujGrupe.Location = new Point(509, 36);
-            this.btnEdytujGrupe.Name = "btnEdytujGrupe";
-            this.btnEdytujGrupe.Size = new Size(74, 23);
-            this.btnEdytujGrupe.TabIndex = 7;
-            this.btnEdytujGrupe.Text = "Edycja";
-            this.btnEdytujGrupe.Click += new EventHandler(this.btnEdytujGrupe_Click);
+            this.btnDodajSzablon.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.btnDodajSzablon.Location = new Point(431, 36);
+            this.btnDodajSzablon.Name = "btnDodajSzablon";
+            this.btnDodajSzablon.Size = new Size(74, 23);
+            this.btnDodajSzablon.TabIndex = 8;
+            this.btnDodajSzablon.Text = "Dodaj";
+            this.btnDodajSzablon.Click += new EventHandler(this.btnDodajSzablon_Click);
+            this.btnEdytujSzablon.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.btnEdytujSzablon.Location = new Point(509, 36);
+            this.btnEdytujSzablon.Name = "btnEdytujSzablon";
+            this.btnEdytujSzablon.Size = new Size(74, 23);
+            this.btnEdytujSzablon.TabIndex = 7;
+            this.btnEdytujSzablon.Text = "Edycja";
+            this.btnEdytujSzablon.Click += new EventHandler(this.btnEdytujSzablon_Click);
             this.gridControl.Dock = DockStyle.Fill;
             this.gridControl.Location = new Point(0, 0);
             this.gridControl.MainView = this.gridView;

@@ -17,7 +17,7 @@ namespace Faktura.Dialogs
         private SimpleButton btnTowar;
         private TextEdit txtNazwa;
         private TextEdit txtPkwiu;
-        private LabelControl lblOdebral;
+        private LabelControl lblPkwiu;
         private LabelControl labelControl6;
         private LabelControl labelControl5;
         private LabelControl labelControl4;
@@ -360,7 +360,7 @@ namespace Faktura.Dialogs
             this.btnTowar = new DevExpress.XtraEditors.SimpleButton();
             this.txtNazwa = new DevExpress.XtraEditors.TextEdit();
             this.txtPkwiu = new DevExpress.XtraEditors.TextEdit();
-            this.lblOdebral = new DevExpress.XtraEditors.LabelControl();
+            this.lblPkwiu = new DevExpress.XtraEditors.LabelControl();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
@@ -427,7 +427,7 @@ namespace Faktura.Dialogs
             this.mainPanel.Controls.Add(this.labelControl3);
             this.mainPanel.Controls.Add(this.labelControl1);
             this.mainPanel.Controls.Add(this.txtPkwiu);
-            this.mainPanel.Controls.Add(this.lblOdebral);
+            this.mainPanel.Controls.Add(this.lblPkwiu);
             this.mainPanel.Controls.Add(this.txtNazwa);
             this.mainPanel.Controls.Add(this.btnTowar);
             this.mainPanel.Controls.Add(this.lueStawkaVat);
@@ -479,13 +479,13 @@ namespace Faktura.Dialogs
             this.txtPkwiu.TabIndex = 2;
             this.txtPkwiu.ToolTip = "Odebrał";
             // 
-            // lblOdebral
+            // lblPkwiu
             // 
-            this.lblOdebral.Location = new System.Drawing.Point(12, 34);
-            this.lblOdebral.Name = "lblOdebral";
-            this.lblOdebral.Size = new System.Drawing.Size(56, 13);
-            this.lblOdebral.TabIndex = 19;
-            this.lblOdebral.Text = "Kod PKWiU:";
+            this.lblPkwiu.Location = new System.Drawing.Point(12, 34);
+            this.lblPkwiu.Name = "lblPkwiu";
+            this.lblPkwiu.Size = new System.Drawing.Size(56, 13);
+            this.lblPkwiu.TabIndex = 19;
+            this.lblPkwiu.Text = "Kod PKWiU:";
             // 
             // labelControl1
             // 
