@@ -283,11 +283,11 @@ namespace Faktura.Controls
         {
             get
             {
-                return ceZaplacono.Checked == false ? 0 : 1;
+                return ceZaplacono.Checked ? 1 : 0;
             }
             set
             {                            
-                ceZaplacono.Checked = (value == 0) ? false : true;
+                ceZaplacono.Checked = value != 0;
             }
         }
 
@@ -715,8 +715,8 @@ namespace Faktura.Controls
         {
             // Clicks on non-data areas such as group rows give no row object, which keeps Edit and
             // Delete disabled.
-            btnDeleteTowar.Enabled = gridView.GetRow(e.RowHandle) == null ? false : true;
-            btnEditTowar.Enabled = gridView.GetRow(e.RowHandle) == null ? false : true;
+            btnDeleteTowar.Enabled = gridView.GetRow(e.RowHandle) != null;
+            btnEditTowar.Enabled = gridView.GetRow(e.RowHandle) != null;
         }
 
         private void lueDokument_EditValueChanged(object sender, EventArgs e)
