@@ -59,7 +59,7 @@ namespace OBRODOR.Printer
             process.StartInfo.FileName = PrintEnginePath;
                 // The footer file is read from the current user's application data folder; the
                 // converter, not this method, must find it there.
-                string footerTemplatePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), String.Format("TortaVo\\Faktura 365\\default_footer.html"));
+                string footerTemplatePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TortaVo\\Faktura 365\\default_footer.html");
 
                 // PageSize is passed by its enum name, except C5, which the converter knows as
                 // C5E.
