@@ -311,21 +311,21 @@ namespace Generic.DataAccess.Business
             OpenConnection();
             // The whole batch runs in one transaction, so either every statement commits or all
             // are rolled back.
-            using(IDbTransaction transation = connection.BeginTransaction())
+            using(IDbTransaction transaction = connection.BeginTransaction())
             {
-                using (IDbCommand command = transation.Connection.CreateCommand())
+                using (IDbCommand command = transaction.Connection.CreateCommand())
                 {
                     command.CommandType = CommandType.Text;
                     command.CommandText = query;
-                    command.Transaction = transation;
+                    command.Transaction = transaction;
                     try
                     {
                         result = command.ExecuteNonQuery();
-                        transation.Commit();
+                        transaction.Commit();
                     }
                     catch (Exception ex)
                     {
-                        transation.Rollback();
+                        transaction.Rollback();
                         throw ex;
                     }
                     finally
