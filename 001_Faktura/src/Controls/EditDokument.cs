@@ -503,7 +503,7 @@ namespace Faktura.Controls
         #endregion ODBIORCA SLOWNIK
 
         /// <summary>
-        /// The totals are normally filled by CalulateDokument. These setters let the host show
+        /// The totals are normally filled by CalculateDokument. These setters let the host show
         /// stored values without recalculating.
         /// </summary>
         public Decimal Netto
@@ -657,15 +657,15 @@ namespace Faktura.Controls
             }
         }
 
-        public void CalulateDokument() 
+        public void CalculateDokument() 
         {
             // Totals are recomputed from the item list alone. The hidden discount field is not
             // passed in.
-            Faktura.Core.Workers.NettoVatBrutto calulated = Faktura.Core.Workers.DokumentWorker.GetNettoVatBrutto(Towary);
+            Faktura.Core.Workers.NettoVatBrutto calculated = Faktura.Core.Workers.DokumentWorker.GetNettoVatBrutto(Towary);
 
-            txtNetto.Value = calulated.Netto;
-            txtRazem.Value = calulated.Brutto;
-            txtVat.Value = calulated.Vat;
+            txtNetto.Value = calculated.Netto;
+            txtRazem.Value = calculated.Brutto;
+            txtVat.Value = calculated.Vat;
         }
 
         #region MetodyEventowe

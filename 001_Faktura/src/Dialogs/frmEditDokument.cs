@@ -327,7 +327,7 @@ namespace Faktura.Dialogs
                     this.editDokument.GridControl.MainView.BeginDataUpdate();
                     this.editDokument.Towary.Add(towar);
                     this.editDokument.GridControl.MainView.EndDataUpdate();
-                    this.editDokument.CalulateDokument();
+                    this.editDokument.CalculateDokument();
                 }
             };
         }
@@ -349,7 +349,7 @@ namespace Faktura.Dialogs
                     // the grid before recalculating.
                     this.editDokument.GridControl.MainView.BeginDataUpdate();
                     this.editDokument.GridControl.MainView.EndDataUpdate();
-                    this.editDokument.CalulateDokument();
+                    this.editDokument.CalculateDokument();
                 }
             };
         }
@@ -361,7 +361,7 @@ namespace Faktura.Dialogs
             this.editDokument.GridControl.MainView.BeginDataUpdate();
             this.editDokument.Towary.Remove(towar);
             this.editDokument.GridControl.MainView.EndDataUpdate();
-            this.editDokument.CalulateDokument();
+            this.editDokument.CalculateDokument();
         }
 
         void editDokument_RodzajDokumentuChanged(object sender, EventArgs e)
@@ -440,7 +440,7 @@ namespace Faktura.Dialogs
                         // The collected advance lines replace the item list as a whole. Totals are
                         // recalculated right after, so the header sums match the negated lines.
                         this.editDokument.Towary = list;
-                        this.editDokument.CalulateDokument();
+                        this.editDokument.CalculateDokument();
                     }
                     else
                     {
